@@ -14,6 +14,15 @@ namespace Arction.LightningChartBasic {
 	[Description("Chart tools provides versatile static methods.")]
 	public class ChartTools
 	{	
+		// The axes' names for bits of ChildPropertyChangedFlags.
+		internal enum ChangeFlags : uint
+		{
+			REQ_RECALC = 0,
+			PARENT_AFFECTED = (uint)ChildPropertyChangedFlags.FreeAllSeriesDrawData,
+			CLEANUP_AFFECTED = (uint)ChildPropertyChangedFlags.FreeAllSeriesDrawDataOfYAxis,
+			LAYOUT_CHANGE = (uint)ChildPropertyChangedFlags.UpdateChartTitle,
+		}
+
 		//=====(When performance critical)=================
 		#region RoundToInt, RoundToIntError,
 		/// <summary>

@@ -19,6 +19,7 @@ using DrawingRectF = System.Drawing.RectangleF;
 namespace Arction.LightningChartBasic
 {
 	#region MouseEventType
+#if false // MouseEventType.cs holds the copy that is built
 	/// <summary>
 	/// Band.MouseStateChanged compares against Down and Up. All other events are treated as moves.
 	/// </summary>
@@ -28,6 +29,7 @@ namespace Arction.LightningChartBasic
 		Up = 1,
 		Move = 2,
 	}
+#endif
 	#endregion
 
 	#region KeyEventType
@@ -159,6 +161,34 @@ namespace Arction.LightningChartBasic
 		/// </summary>
 		FreeScrollBarDrawData = 512
 	};
+
+	// The senders' names for bits of ChildPropertyChangedFlags, the one flag scheme the chart reads.
+	internal enum DataChangedFlags : uint
+	{
+		LineColorOrMethodChanged = (uint)(ChildPropertyChangedFlags.FreeSeriesDrawData | ChildPropertyChangedFlags.FreeSeriesLegendIcon),
+		TitlesChanged = (uint)ChildPropertyChangedFlags.UpdateChartTitle,
+		BackgroundChanged = 0,
+		DataChanged = 0,
+	}
+
+	internal enum UpdateFlags : uint
+	{
+		None = 0,
+		FullUpdate = (uint)(ChildPropertyChangedFlags.FreeSeriesDrawData | ChildPropertyChangedFlags.FreeSeriesLegendIcon),
+		GraphArea = (uint)ChildPropertyChangedFlags.FreeSeriesDrawData,
+	}
+
+	internal enum Messages : uint
+	{
+		NA = 0,
+		DataChanged = (uint)ChildPropertyChangedFlags.FreeSeriesDrawData,
+	}
+
+	internal static class ChartEditorProperty
+	{
+		internal const uint None = 0;
+		internal const uint Data = (uint)ChildPropertyChangedFlags.FreeSeriesDrawData;
+	}
 
 	#endregion
 
@@ -354,6 +384,11 @@ namespace Arction.LightningChartBasic
 		/// </summary>
 		LiteVersionRestriction = 13,
 
+		/// <summary>
+		/// Operation was canceled.
+		/// </summary>
+		OperationCanceled = 14,
+
 		
 	};
 	#endregion
@@ -418,6 +453,11 @@ namespace Arction.LightningChartBasic
 		/// Gradient to the edge darkened.
 		/// </summary>
 		Edge = 2,
+
+		/// <summary>
+		/// Gradient from the centre to the edge.
+		/// </summary>
+		Radial = 3,
 	}
 	#endregion
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Arction.LightningChartBasic.EventMarkers;
-using Arction.LightningChartBasic.Markers;
 using Arction.LightningChartBasic.Axes;
 using Arction.LightningChartBasic.Series;
 using Arction.LightningChartBasic.SlimDx;
-using Arction.LightningChartBasic.Designer;
 using SlimDX.Direct3D9;
 using SlimDX;
 using System.Drawing.Drawing2D;
@@ -932,8 +930,8 @@ namespace Arction.LightningChartBasic
 		[System.ComponentModel.Description("Chart has been drawn.")]
 		public event ChartDrawnHandler ChartDrawn
 		{
-			add { b += value; }
-			remove { b -= value; }
+			add { m_chartDrawnHandler += value; }
+			remove { m_chartDrawnHandler -= value; }
 		}
 		#endregion
 		#region ChartError
@@ -944,14 +942,14 @@ namespace Arction.LightningChartBasic
 		[System.ComponentModel.Description("Error has occurred.")]
 		public event ChartErrorHandler ChartError
 		{
-			add { d += value; }
-			remove { d -= value; }
+			add { m_chartErrorHandler += value; }
+			remove { m_chartErrorHandler -= value; }
 		}
 		internal void HandleError(ErrorType errorType, Object source, String details, bool forceThrow)
 		{
 			// Listeners are told first. If a listener throws, the ChartException below is not
 			// raised.
-			if (d != null) d(errorType, ChartTools.ErrorTypeToString(errorType), details, this, source, System.DateTime.Now);
+			if (m_chartErrorHandler != null) m_chartErrorHandler(errorType, ChartTools.ErrorTypeToString(errorType), details, this, source, System.DateTime.Now);
 			// Without throw-on-error only listeners see the error, and with no listeners it goes
 			// unreported. OperationCanceled never throws unless forced. The times passed to
 			// listeners and to the exception are read separately.

@@ -8,7 +8,6 @@ using Arction.LightningChartBasic.Titles;
 using Arction.LightningChartBasic.Axes;
 using Arction.LightningChartBasic.Series;
 using Arction.LightningChartBasic.Printing;
-using Arction.LightningChartBasic.Designer;
 using Arction.LightningChartBasic.EventMarkers;
 using Arction.Licensing;
 
@@ -80,13 +79,13 @@ namespace Arction.LightningChartBasic
 				}
 				else if(relayer is AxisX) // X axis changed
 					{
-						if( (flags & (uint)PropertyChangeFlags.Layout) == (uint)PropertyChangeFlags.Layout ) m_titlePosition = null;
+						if( (flags & (uint)ChildPropertyChangedFlags.UpdateChartTitle) == (uint)ChildPropertyChangedFlags.UpdateChartTitle ) m_titlePosition = null;
 
-						if( (flags & (uint)PropertyChangeFlags.ZoomRangePanLimits) == (uint)PropertyChangeFlags.ZoomRangePanLimits ) m_bAllowZoom = false;
+						if( (flags & (uint)ChildPropertyChangedFlags.DisableZoom) == (uint)ChildPropertyChangedFlags.DisableZoom ) m_bAllowZoom = false;
 					}
 					else if(source is AutoYFit)
 						{
-							if( (flags & (uint)PropertyChangeFlags.YFitOptionsChanged) == (uint)PropertyChangeFlags.YFitOptionsChanged )
+							if( (flags & (uint)ChildPropertyChangedFlags.DoAutoYFit) == (uint)ChildPropertyChangedFlags.DoAutoYFit )
                             {
                                 if (m_autoYFit.m_bEnabled)
                                 {
@@ -117,7 +116,7 @@ namespace Arction.LightningChartBasic
 						else if(relayer is SeriesBase)
 							{
 								// Transparent legend box
-								if( (flags & (uint)PropertyChangeFlags.LegendBoxIcon) == (uint)PropertyChangeFlags.LegendBoxIcon )
+								if( (flags & (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon) == (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon )
 								{
                                     ((SeriesBase)relayer).FreeLegendBoxIconData();
 								}
@@ -125,20 +124,20 @@ namespace Arction.LightningChartBasic
 							else if(relayer is ScrollBar)
 							{
 								// Transparent legend box
-								if( (flags & (uint)PropertyChangeFlags.ScrollBarAppearance) == (uint)PropertyChangeFlags.ScrollBarAppearance )
+								if( (flags & (uint)ChildPropertyChangedFlags.FreeScrollBarDrawData) == (uint)ChildPropertyChangedFlags.FreeScrollBarDrawData )
 								{
 									((ScrollBar)relayer).FreeDrawData();
 								}
 							}
 
 			// These flag checks run for every notification, whichever branch above matched.
-			if( (flags & (uint)PropertyChangeFlags.ParentAppearance) == (uint)PropertyChangeFlags.ParentAppearance )
+			if( (flags & (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons) == (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons )
 			{
 				foreach (SeriesBase series in GetAllSeries())
 					series.FreeLegendBoxIconData();
 			}
 
-            if( (flags & (uint)PropertyChangeFlags.ExternalAppearance) == (uint)PropertyChangeFlags.ExternalAppearance )
+            if( (flags & (uint)ChildPropertyChangedFlags.FreeAllSeriesDrawData) == (uint)ChildPropertyChangedFlags.FreeAllSeriesDrawData )
             {
 					FreeAllSeriesDrawData();
             }
@@ -153,7 +152,7 @@ namespace Arction.LightningChartBasic
 			// Common properties of series
 			if( relayer is SeriesBase )
 			{
-				if( (flags & (uint)PropertyChangeFlags.InternalAppearance) == (uint)PropertyChangeFlags.InternalAppearance )
+				if( (flags & (uint)ChildPropertyChangedFlags.FreeSeriesDrawData) == (uint)ChildPropertyChangedFlags.FreeSeriesDrawData )
 				{
 					// Line series differ from bar series. Point changes do not affect to all series
 					if( relayer is PointLineSeriesBase ) // PointLineSeries and FreeformPointLineSeries
@@ -182,7 +181,7 @@ namespace Arction.LightningChartBasic
             {
 				// Only this flag on a Y axis frees draw data, and only for the series bound to
 				// that axis.
-				if( (flags & (uint)PropertyChangeFlags.RangeChangedInvertedOnLogarithmic) == (uint)PropertyChangeFlags.RangeChangedInvertedOnLogarithmic )
+				if( (flags & (uint)ChildPropertyChangedFlags.FreeAllSeriesDrawDataOfYAxis) == (uint)ChildPropertyChangedFlags.FreeAllSeriesDrawDataOfYAxis )
 				{
 					FreeSeriesDrawDataOfAxisY((AxisY)relayer);
 				}
@@ -628,9 +627,9 @@ namespace Arction.LightningChartBasic
 			p = new Preview(this);
 			// The handler is attached only while the modal dialog is open. Removing it through a
 			// new delegate works because delegates compare by target and method.
-			a += new ImageDrawnHandler(p.RenderFinishedOnChart); // Attach event to chart
+			ImageDrawnOnChart += new ImageDrawnHandler(p.RenderFinishedOnChart); // Attach event to chart
 			p.ShowDialog(); // Dialog is shown
-			a -= new ImageDrawnHandler(p.RenderFinishedOnChart); // Delete event from chart
+			ImageDrawnOnChart -= new ImageDrawnHandler(p.RenderFinishedOnChart); // Delete event from chart
 		}
 
 		/// <summary>
@@ -677,9 +676,9 @@ namespace Arction.LightningChartBasic
             // not kept between prints.
             Printer printer = new Printer(null, this, new System.Drawing.Printing.PageSettings(), new System.Drawing.Printing.PrintDocument());
             // The handler stays attached only for the duration of the Print call.
-            a += new ImageDrawnHandler(printer.RenderFinishedOnChart); // Attach event to chart
+            ImageDrawnOnChart += new ImageDrawnHandler(printer.RenderFinishedOnChart); // Attach event to chart
             printer.Print(backgroundFill, graphFill, doubleResolution, header, footer, keepAspectRatio);
-            a -= new ImageDrawnHandler(printer.RenderFinishedOnChart); // Delete event from chart
+            ImageDrawnOnChart -= new ImageDrawnHandler(printer.RenderFinishedOnChart); // Delete event from chart
         }
 
         #endregion

@@ -361,7 +361,7 @@ namespace Arction.LightningChartBasic
                 else
                 {
                     m_bDrawingChart = false;
-                    RaiseEvent(b, new object[] { this });
+                    RaiseEvent(m_chartDrawnHandler, new object[] { this });
                 }
             }
             catch (Exception exc)
@@ -393,9 +393,9 @@ namespace Arction.LightningChartBasic
             }
             m_listDelegateEventsAfterDraw.Clear(); //clear it here to enable adding new delegates to it inside an event
 
-            if (m_bCaptureImage && a != null)
+            if (m_bCaptureImage && ImageDrawnOnChart != null)
             {
-                a();
+                ImageDrawnOnChart();
             }
         } //DrawChart()
 
@@ -419,7 +419,7 @@ namespace Arction.LightningChartBasic
         /// DrawChart invokes it after the frame. Otherwise Control.Invoke runs it on the UI thread
         /// and waits for it to finish.
         /// </summary>
-        internal void RaiseEvent(Delegate eventDelegate, object[] paramsArray)
+        internal void RaiseEvent(Delegate eventDelegate, params object[] paramsArray)
         {
             if (eventDelegate == null)
                 return;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
-using SlimDX.Direct2D;
 
 namespace Arction.LightningChartBasic
 {
@@ -77,7 +76,7 @@ namespace Arction.LightningChartBasic
 			bool bDoesBandsExist = false;
 
 
-			if(m_legendBox.m_enumLayout == LegendBoxLayout.HorizontalRowStretch || m_legendBox.m_enumLayout == LegendBoxLayout.HorizontalRowSpan)
+			if(m_legendBox.m_enumLayout == LegendBoxLayout.Horizontal || m_legendBox.m_enumLayout == LegendBoxLayout.HorizontalRowSpan)
 			{
 				//Calculate LegendBox width and height based on text width and layout.
 				#region LegendBox width and height calculation (calculate the maximum text width)
@@ -577,7 +576,7 @@ namespace Arction.LightningChartBasic
 				}
 
 				if(m_legendBox.m_enumLayout == LegendBoxLayout.HorizontalRowSpan || 
-					m_legendBox.m_enumLayout == LegendBoxLayout.HorizontalRowStretch)
+					m_legendBox.m_enumLayout == LegendBoxLayout.Horizontal)
 				{
 					List<BatchTextDrawItem> batchTextDrawItems = new List<BatchTextDrawItem>();
 

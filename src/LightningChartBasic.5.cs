@@ -501,9 +501,9 @@ namespace Arction.LightningChartBasic
 			
 			string xMsgValue, yMsgValue;
 			deltaX = Axes.AxisBase.CalculateUserFriendlyScaleRange(xValueRange, out xMsgValue,
-				UserFriendlyScaleCalcCondition.Nearest, ScaleMultipleFlags.One | ScaleMultipleFlags.Five);
+				UserFriendlyScaleCalcCondition.Nearest, ScaleMultipleFlags.Allow5);
 			deltaY = Axes.AxisBase.CalculateUserFriendlyScaleRange(yValueRange, out yMsgValue,
-				UserFriendlyScaleCalcCondition.Nearest, ScaleMultipleFlags.One | ScaleMultipleFlags.Five);
+				UserFriendlyScaleCalcCondition.Nearest, ScaleMultipleFlags.Allow5);
 			
 			// The bar length is the round span converted back to pixels, so it differs from the
 			// preferred size. With a preferred width of 50 pixels spanning 0.37 units and a round

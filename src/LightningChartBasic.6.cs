@@ -5,21 +5,10 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Collections.Generic;
-using Arction.LightningChartBasic.PointData;
-using Arction.LightningChartBasic.SeriesData;
-using Arction.LightningChartBasic.Collections;
 using Arction.LightningChartBasic.Axes;
 using Arction.LightningChartBasic.Titles;
-using Arction.LightningChartBasic.Markers;
-using Arction.LightningChartBasic.Fonting;
-using Arction.LightningChartBasic.Drawing;
-using Arction.LightningChartBasic.Filling;
-using Arction.LightningChartBasic.Strokes;
-using Arction.LightningChartBasic.PointShapes;
-using Arction.LightningChartBasic.Native;
 using Arction.LightningChartBasic.SlimDx;
 using Arction.Licensing;
-using Arction.LightningChartBasic.Designer;
 namespace Arction.LightningChartBasic
 {
         /// <summary>

@@ -3,8 +3,6 @@ namespace Arction.LightningChartBasic
 	#region Using directives.
 	using Arction.Licensing;
 	using Arction.LightningChartBasic.Axes;
-	using Arction.LightningChartBasic.Designer;
-	using Arction.LightningChartBasic.LegacyND;
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;

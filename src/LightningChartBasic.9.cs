@@ -4,17 +4,12 @@ using System.Windows.Forms;
 
 using Arction.Licensing;
 using Arction.LightningChartBasic.Axes;
-using Arction.LightningChartBasic.Designer;
-using Arction.LightningChartBasic.Styles;
 using Arction.LightningChartBasic.Series;
-using Arction.LightningChartBasic.Osd;
 
 using Arction.LightningChartBasic.SlimDx;
-using Arction.LightningChartBasic.SlimDx.Axes;
 
 using SlimDX;
 using SlimDX.Direct3D9;
-using SlimDX.Windows;
 
 using Graphics = System.Drawing.Graphics;
 

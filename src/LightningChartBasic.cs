@@ -480,6 +480,21 @@ namespace Arction.LightningChartBasic
         }
         
         internal Arction.LightningChartBasic.ChartManager.ChartManager m_chartManager = null;
+        /// <summary>
+        /// Chart manager that shares series drag and drop between its charts.
+        /// </summary>
+        [Description("Chart manager")]
+        [Category("Chart")]
+        public Arction.LightningChartBasic.ChartManager.ChartManager ChartManager
+        {
+            get { return m_chartManager; }
+            set
+            {
+                if (m_chartManager != null) m_chartManager.RemoveChart(this);
+                m_chartManager = value;
+                if (m_chartManager != null) m_chartManager.AddChart(this);
+            }
+        }
         internal List<ScrollBar> m_listScrollBars = new List<ScrollBar>();
         /// <summary>
         /// List of scroll bars that control zoom
@@ -756,6 +771,16 @@ namespace Arction.LightningChartBasic
         }
 
         internal List<SampleDataSeries> m_listSampleDataSeries = new List<SampleDataSeries>();
+        /// <summary>
+        /// Sample data series created on chart.
+        /// </summary>
+        [Description("Sample data series list")]
+        [Category("ChartSeries")]
+        public List<SampleDataSeries> SampleDataSeries
+        {
+            get { return m_listSampleDataSeries; }
+            set { m_listSampleDataSeries = value; InvalidateChart(this); }
+        }
 
         internal List<ConstantLine> m_listConstantLineSeries = new List<ConstantLine>();
         /// <summary>

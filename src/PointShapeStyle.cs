@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 
 using Arction.LightningChartBasic.Axes;
 using Arction.LightningChartBasic.TypeConverters;
-using Arction.LightningChartBasic.Collections;
 
 namespace Arction.LightningChartBasic
 {

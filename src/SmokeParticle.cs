@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Microsoft.Win32.SafeHandles;
 using SlimDX.Direct3D9;
 using SlimDX;
-using SlimDX.Windows;
-using RenderForm = SlimDX.Windows.RenderForm;
 using System.Drawing.Imaging;
 
 namespace Arction.LightningChartBasic {

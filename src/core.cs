@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using SlimDX;
-using SlimDX.Direct3D9;
 using Arction.Licensing;
 
 namespace Arction.LightningChartBasic
@@ -106,6 +105,15 @@ namespace Arction.LightningChartBasic
 		public int ResolutionDivider;
 		[Description("Use blur radius >= 1. With 1, blur takes current pixel and one pixel from all directions.")]
 		public int BlurRadius;
+		[Description("Original keeps the source size; Divided divides it by ResolutionDivider.")]
+		public BitmapAntialiasResolutions Resolution;
+	}
+
+	[ComVisible(true)]
+	public enum BitmapAntialiasResolutions
+	{
+		Divided = 0,
+		Original = 1,
 	}
 
 	//! Internal class.

@@ -609,7 +609,7 @@ namespace Arction.LightningChartBasic.Axes
 				eventArgs.Y <= this.m_rectScaleNibMin.Bottom + iHandlingWidth)
 			{
 				this.m_bMouseIsOverScaleNibMin = true;
-				if (eventType == MouseEventType.MouseDown &&
+				if (eventType == MouseEventType.Down &&
 				   eventArgs.Button == MouseButtons.Left)
 				{
 					this.m_bDraggingScaleNibMin = true;
@@ -636,7 +636,7 @@ namespace Arction.LightningChartBasic.Axes
 				eventArgs.Y <= this.m_rectScaleNibMax.Bottom + iHandlingWidth)
 			{
 				this.m_bMouseIsOverScaleNibMax = true;
-				if (eventType == MouseEventType.MouseDown &&
+				if (eventType == MouseEventType.Down &&
 					eventArgs.Button == MouseButtons.Left)
 				{
 					this.m_bDraggingScaleNibMax = true;
@@ -704,7 +704,7 @@ namespace Arction.LightningChartBasic.Axes
 				this.m_bAllowMouseScrolling)
 			{
 				this.m_bMouseIsOverAxisLineRect = true;
-				if (eventType == MouseEventType.MouseDown &&
+				if (eventType == MouseEventType.Down &&
 				   eventArgs.Button == MouseButtons.Left)
 				{
 					this.m_bScrollingAxis = true;

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Arction.LightningChartBasic.Utils;
 using Arction.LightningChartBasic.TypeConverters;
 using System.Runtime.InteropServices;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.ComponentModel;
 
 using Arction.LightningChartBasic;
-using Arction.LightningChartBasic.Styles;
 using Arction.LightningChartBasic.Axes;
 
 namespace Arction.LightningChartBasic.ChartEditor

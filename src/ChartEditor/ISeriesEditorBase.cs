@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 
 using Arction.LightningChartBasic;
-using Arction.LightningChartBasic.Annotating;
-using Arction.LightningChartBasic.ToolTips;
 using Arction.LightningChartBasic.ChartEditor;
-using Arction.LightningChartBasic.Calculation;
 
 using Arction.LightningChartBasic.Series;
-using Arction.LightningChartBasic.Axis;
 
 namespace Arction.LightningChartBasic.ChartEditor
 {

@@ -18,7 +18,7 @@ namespace Arction.LightningChartBasic.ChartManager
     [ComVisible(true)]
     [LicenseProvider(typeof(CustomLicenseProvider))]
     [Description("Chart manager handles charts co-operation.")]
-    internal sealed class ChartManager : System.ComponentModel.Component
+    public sealed class ChartManager : System.ComponentModel.Component
     {
         private System.ComponentModel.BackgroundWorker backgroundWorkerGC;
 

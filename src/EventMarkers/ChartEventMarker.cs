@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using Arction.LightningChartBasic.Axes;
-using Arction.LightningChartBasic.Fonts;
 using Arction.LightningChartBasic.Series;
 using Arction.LightningChartBasic.Titles;
 

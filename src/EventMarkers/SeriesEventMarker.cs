@@ -16,7 +16,6 @@ using Arction.LightningChartBasic.Series;
 using Arction.LightningChartBasic.Axes;
 using Arction.LightningChartBasic.ChartEditor;
 using Arction.LightningChartBasic.TypeConverters;
-using Arction.LightningChartBasic.Collections;
 
 namespace Arction.LightningChartBasic.EventMarkers
 {

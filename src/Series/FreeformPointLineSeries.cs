@@ -7,9 +7,6 @@ namespace Arction.LightningChartBasic.Series
     using Arction.LightningChartBasic.Axes;
     using Arction.LightningChartBasic.ChartEditor;
     using Arction.LightningChartBasic.SlimDx;
-    using DXGI = SlimDX.DXGI;
-    using Direct2D = SlimDX.Direct2D;
-    using Direct3D10 = SlimDX.Direct3D10;
 
 
 

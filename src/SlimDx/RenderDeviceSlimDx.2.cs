@@ -51,8 +51,8 @@ namespace Arction.LightningChartBasic.SlimDx
             }
             catch
             {
-                if (ad != null)
-                    ad(ErrorType.TextureCreateError, ChartTools.ErrorTypeToString(ErrorType.TextureCreateError), "Unable to create texture. Bitmap file missing?", this, null, DateTime.Now);
+                if (RenderDeviceError != null)
+                    RenderDeviceError(ErrorType.TextureCreateError, ChartTools.ErrorTypeToString(ErrorType.TextureCreateError), "Unable to create texture. Bitmap file missing?", this, null, DateTime.Now);
 
                 return null;
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Arction.LightningChartBasic.Drawing;
 
 
 using SlimDX.Direct3D9;

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using SlimDX.Direct3D9;
-using SlimDX.Windows;
 
 namespace Arction.LightningChartBasic.SlimDx
 {
@@ -61,7 +60,7 @@ namespace Arction.LightningChartBasic.SlimDx
                 }
 
                 // If the allocation fails, a full collection is forced and the allocation is tried
-                // once more. Only a second failure is reported through ad, and then null is
+                // once more. Only a second failure is reported through RenderDeviceError, and then null is
                 // returned instead of a partial batch.
                 try
                 {
@@ -83,9 +82,9 @@ namespace Arction.LightningChartBasic.SlimDx
                     }
                     catch (OutOfMemoryException)
                     {
-                        if (ad != null)
+                        if (RenderDeviceError != null)
                         {
-                            ad(
+                            RenderDeviceError(
                                 ErrorType.MemoryAllocationError,
                                 ChartTools.ErrorTypeToString(ErrorType.MemoryAllocationError),
                                 "Unable to combine vertex draw data.",
@@ -155,9 +154,9 @@ namespace Arction.LightningChartBasic.SlimDx
                     }
                     catch (OutOfMemoryException)
                     {
-                        if (ad != null)
+                        if (RenderDeviceError != null)
                         {
-                            ad(
+                            RenderDeviceError(
                                 ErrorType.MemoryAllocationError,
                                 ChartTools.ErrorTypeToString(ErrorType.MemoryAllocationError),
                                 "Unable to combine DirectX line draw data.",
@@ -211,9 +210,9 @@ namespace Arction.LightningChartBasic.SlimDx
                     }
                     catch (OutOfMemoryException)
                     {
-                        if (ad != null)
+                        if (RenderDeviceError != null)
                         {
-                            ad(
+                            RenderDeviceError(
                                 ErrorType.MemoryAllocationError,
                                 ChartTools.ErrorTypeToString(ErrorType.MemoryAllocationError),
                                 "Unable to combine vertex draw data.",
@@ -310,9 +309,9 @@ namespace Arction.LightningChartBasic.SlimDx
                     }
                     catch (OutOfMemoryException)
                     {
-                        if (ad != null)
+                        if (RenderDeviceError != null)
                         {
-                            ad(
+                            RenderDeviceError(
                                 ErrorType.MemoryAllocationError,
                                 ChartTools.ErrorTypeToString(ErrorType.MemoryAllocationError),
                                 "Unable to combine vertex draw data.",
@@ -419,9 +418,9 @@ namespace Arction.LightningChartBasic.SlimDx
                     }
                     catch (OutOfMemoryException)
                     {
-                        if (ad != null)
+                        if (RenderDeviceError != null)
                         {
-                            ad(
+                            RenderDeviceError(
                                 ErrorType.MemoryAllocationError,
                                 ChartTools.ErrorTypeToString(ErrorType.MemoryAllocationError),
                                 "Unable to combine DirectX line draw data.",
@@ -497,9 +496,9 @@ namespace Arction.LightningChartBasic.SlimDx
                     }
                     catch (OutOfMemoryException)
                     {
-                        if (ad != null)
+                        if (RenderDeviceError != null)
                         {
-                            ad(
+                            RenderDeviceError(
                                 ErrorType.MemoryAllocationError,
                                 ChartTools.ErrorTypeToString(ErrorType.MemoryAllocationError),
                                 "Unable to combine vertex draw data.",
@@ -740,15 +739,15 @@ namespace Arction.LightningChartBasic.SlimDx
             {
                 try
                 {
-                    // A failed BeginScene is reported through ad rather than thrown, so the caller
+                    // A failed BeginScene is reported through RenderDeviceError rather than thrown, so the caller
                     // still goes on to draw and end the frame.
                     m_dxDevice.BeginScene();
                 }
                 catch (Direct3D9Exception)
                 {
-                    if (ad != null)
+                    if (RenderDeviceError != null)
                     {
-                        ad(
+                        RenderDeviceError(
                             ErrorType.RenderInvalidCall,
                             ChartTools.ErrorTypeToString(ErrorType.RenderInvalidCall),
                             "BeginScene call failed.\nAre you drawing from a thread without synchronizing it with main program thread?\nUse Invoke or BeginInvoke method.",
@@ -789,9 +788,9 @@ namespace Arction.LightningChartBasic.SlimDx
                     }
                     else if (hrRes == SlimDX.Direct3D9.ResultCode.DeviceLost)
                     {
-                        if (ad != null)
+                        if (RenderDeviceError != null)
                         {
-                            ad(
+                            RenderDeviceError(
                                 ErrorType.RenderDeviceIsLost,
                                 ChartTools.ErrorTypeToString(ErrorType.RenderDeviceIsLost),
                                 "Unable to present DirectX scene",

@@ -523,7 +523,7 @@ namespace Arction.LightningChartBasic.SlimDx
             {
                 if (m_bFastVerticesSupported == false)
                 {
-                    ad(ErrorType.FastVertexFormatIsNotSupported, ChartTools.ErrorTypeToString(ErrorType.FastVertexFormatIsNotSupported),
+                    RenderDeviceError(ErrorType.FastVertexFormatIsNotSupported, ChartTools.ErrorTypeToString(ErrorType.FastVertexFormatIsNotSupported),
                         "Can't draw with vertices", this, this, DateTime.Now);
                     return;
                 }

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using SlimDX;
-using SlimDX.Direct3D9;
 using Arction.LightningChartBasic.TypeConverters;
 
 namespace Arction.LightningChartBasic.Titles
