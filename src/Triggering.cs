@@ -100,10 +100,11 @@ namespace Arction.LightningChartBasic
                 get { return m_enumTriggerSeriesType; }
                 set
                 {
+                    // The index is read under the old type, then looked up again in the list for
+                    // the new type. It throws if the index is out of range there.
+                    int index = this.TriggerLineSeriesIndex;
                     m_enumTriggerSeriesType = value;
-                    // Assigning the index to itself looks it up again in the list for the new
-                    // type. It throws if the index is out of range there, and it triggers again.
-                    this.TriggerLineSeriesIndex = this.TriggerLineSeriesIndex;
+                    this.TriggerLineSeriesIndex = index;
                 }
             }
 

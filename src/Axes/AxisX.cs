@@ -117,7 +117,12 @@ namespace Arction.LightningChartBasic.Axes
 					dShift = Math.Ceiling((value - m_dMaximum) / m_dSteppingInterval) * m_dSteppingInterval;
 				m_bScrollingNow = dShift > 0;
 				if (m_bScrollingNow)
+				{
 					SetRange(m_dMinimum + dShift, m_dMaximum + dShift);
+					// Data scrolled out past the minimum is dropped, as when Minimum is raised.
+					if (m_owner != null)
+						m_owner.DropOldData();
+				}
 			}
 		}
 

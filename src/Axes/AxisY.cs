@@ -537,12 +537,12 @@ namespace Arction.LightningChartBasic.Axes
 			if ((segmentHeight - 1) != 0)
 				valEntToPix = (m_dMaximum - m_dMinimum) / (segmentHeight - 1);
 
-			// Pixels are counted up from the segment bottom. Example: 0..100 over 101 pixels with
-			// top 0 maps y=101 to 0 and y=1 to 100.
+			// Pixels are counted up from the segment's bottom row, as ValueToCoord draws them.
+			// Example: 0..100 over 101 pixels with top 0 maps y=100 to 0 and y=0 to 100.
 			if (!m_bReversed)
-				return m_dMinimum + ((segmentTop + segmentHeight) - coordY) * valEntToPix;
+				return m_dMinimum + ((segmentTop + segmentHeight - 1) - coordY) * valEntToPix;
 			else
-				return m_dMaximum + ((segmentTop + segmentHeight) - coordY) * -valEntToPix; 
+				return m_dMaximum + ((segmentTop + segmentHeight - 1) - coordY) * -valEntToPix; 
 		}
 		
 		/// <summary>

@@ -558,7 +558,7 @@ namespace Arction.LightningChartBasic.Series {
       // loop then finds nothing and returns false. yMin stays at double.MaxValue and yMax at
       // double.MinValue in that case.
       int iStartIndex = SeekVisibleRangeStartPointIndex(xRangeMin, 0);
-      if (iStartIndex < 0) iStartIndex = 0;
+      if (iStartIndex < 0) iStartIndex = m_iPointsInArray;
       double dYMin, dYMax;
       dYMin = double.MaxValue;
       dYMax = double.MinValue;
