@@ -701,12 +701,12 @@ namespace Arction.LightningChartBasic
 	#region ScrollBarButtonOptions
 
 	/// <summary>
-	/// Scrollbar's step button options.
+	/// Scrollbar's step button options: the scroll box's options, with a width and an icon.
 	/// </summary>
 	[Serializable()]
 	[TypeConverter(typeof(TypeConverters.GeneralTypeConverter))]
 	[ComVisible(true)]
-	public class ScrollBarButtonOptions : IChildPropertyChangedListener
+	public class ScrollBarButtonOptions : ScrollBoxOptions
 	{
 		/// <summary>
 		/// Constructor. The default button is a 16 x 16 rectangle with a light-to-dark downward
@@ -714,16 +714,10 @@ namespace Arction.LightningChartBasic
 		/// first button).
 		/// </summary>
 		/// <param name="owner">Parent (owner)</param>
-		public ScrollBarButtonOptions(ScrollBar owner)
+		public ScrollBarButtonOptions(ScrollBar owner) : base(owner)
 		{
-			m_owner = owner;
-			m_buttonShape = new PointShapeStyle(this);
-			m_buttonShape.m_color1 = Color.FromArgb(240, 240, 240);
-			m_buttonShape.m_color2 = Color.FromArgb(100, 100, 100);
-			m_buttonShape.m_color3 = Color.White;
-			m_buttonShape.m_enumLinearGradientDirection = Direction.Down;
-			m_buttonShape.m_enumGradientFill = GradientFill.Linear;
-			m_buttonShape.m_enumShape = Shape.Rectangle;
+			m_style = ScrollButtonStyle.Rectangle;
+			m_iHeight = 16;
 			m_buttonShape.m_fHeight = m_iHeight;
 			m_buttonShape.m_fWidth = m_iWidth;
 
@@ -739,199 +733,14 @@ namespace Arction.LightningChartBasic
 			m_symbol.m_fAngle = 270;
 		}
 
-		#region members
-		[NonSerialized]
-		internal ScrollBar m_owner = null;
-		internal PointShapeStyle m_buttonShape = null;
 		/// <summary>
 		/// Button icon.
 		/// </summary>
 		internal PointShapeStyle m_symbol = null;
-		internal ScrollButtonStyle m_style = ScrollButtonStyle.Rectangle;
-		internal bool m_bAutoSize = true;
 		/// <summary>
-		/// Manual size, used while auto size is off.
+		/// Manual width, used while auto size is off.
 		/// </summary>
 		internal int m_iWidth = 16;
-		internal int m_iHeight = 16;
-
-		#endregion members
-
-		#region Properties
-
-		/// <summary>
-		/// Does button size follow scrollbar height
-		/// </summary>
-		public bool AutoSize
-		{
-			get
-			{
-				return m_bAutoSize;
-			}
-			set
-			{
-				m_bAutoSize = value;
-				if (m_bAutoSize)
-				{
-					m_buttonShape.m_fHeight = m_owner.m_size.Height;
-				}
-				else
-				{
-					m_buttonShape.m_fHeight = m_iHeight;
-				}
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Button height. Applied when auto size is off
-		/// </summary>
-		public int Height
-		{
-			get
-			{
-				return m_iHeight;
-			}
-			set
-			{
-				if (value < 1)
-					value = 1;
-
-				m_iHeight = value;
-				if (m_bAutoSize)
-				{
-					m_buttonShape.m_fHeight = m_owner.m_size.Height;
-				}
-				else
-				{
-					m_buttonShape.m_fHeight = m_iHeight;
-				}
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Button color1
-		/// </summary>
-		public Color Color1
-		{
-			get
-			{
-				return m_buttonShape.m_color1;
-			}
-			set
-			{
-				m_buttonShape.m_color1 = value;
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Button color2
-		/// </summary>
-		public Color Color2
-		{
-			get
-			{
-				return m_buttonShape.m_color2;
-			}
-			set
-			{
-				m_buttonShape.m_color2 = value;
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Gradient Fill
-		/// </summary>
-		public GradientFill GradientFill
-		{
-			get
-			{
-				return m_buttonShape.m_enumGradientFill;
-			}
-			set
-			{
-				m_buttonShape.m_enumGradientFill = value;
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Gradient fill style
-		/// </summary>
-		public Direction LinearGradientDirection
-		{
-			get
-			{
-				return m_buttonShape.m_enumLinearGradientDirection;
-			}
-			set
-			{
-				m_buttonShape.m_enumLinearGradientDirection = value;
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Button border width
-		/// </summary>
-		public float BorderWidth
-		{
-			get
-			{
-				return m_buttonShape.m_fBorderWidth;
-			}
-			set
-			{
-				if (value < 0)
-					value = 0;
-
-				m_buttonShape.m_fBorderWidth = value;
-
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Button border color
-		/// </summary>
-		public Color BorderColor
-		{
-			get
-			{
-				return m_buttonShape.m_colorBorder;
-			}
-			set
-			{
-				m_buttonShape.m_colorBorder = value;
-
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
-
-		/// <summary>
-		/// Button shape style
-		/// </summary>
-		public ScrollButtonStyle Style
-		{
-			get
-			{
-				return m_style;
-			}
-			set
-			{
-				m_style = value;
-				// Every style other than Rectangle gives a circle.
-				if (m_style == ScrollButtonStyle.Rectangle)
-					m_buttonShape.m_enumShape = Shape.Rectangle;
-				else
-					m_buttonShape.m_enumShape = Shape.Circle;
-
-				ChildPropertyChanged(this, this, 0, "");
-			}
-		}
 
 		/// <summary>
 		/// Button icon style. Drawn as is on the second button and turned 180 degrees on the first.
@@ -943,22 +752,6 @@ namespace Arction.LightningChartBasic
 				return m_symbol;
 			}
 		}
-
-		#endregion Properties
-
-		/// <summary>
-		/// Button option has changed
-		/// </summary>
-		/// <param name="relayer">relayer</param>
-		/// <param name="source">object</param>
-		/// <param name="flags">flags</param>
-		/// <param name="param">param</param>
-		public void ChildPropertyChanged(object relayer, object source, uint flags, string param)
-		{
-			if (null != m_owner)
-				m_owner.ChildPropertyChanged(this, source, flags, param);
-		}
 	}
-
 	#endregion ScrollBarButtonOptions
 }

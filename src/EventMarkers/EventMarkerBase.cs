@@ -318,9 +318,9 @@ namespace Arction.LightningChartBasic.EventMarkers
 
 			bool													bRepaint						= false;
 
-			// Releasing every button ends the drag, restores the default cursor and forces a
-			// repaint.
-			if( eventArguments.Button == System.Windows.Forms.MouseButtons.None )
+			// A button release, or a move with no button held, ends the drag, restores the
+			// default cursor and forces a repaint.
+			if( eventArguments.Button == System.Windows.Forms.MouseButtons.None || eventType == MouseEventType.Up )
 			{
 				if( m_bDragging )
 				{

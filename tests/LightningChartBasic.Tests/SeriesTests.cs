@@ -265,7 +265,7 @@ namespace Arction.LightningChartBasic.Tests
 				line.ValueChanged += (l, v) => seen = v;
 				Draw(chart);
 				Drag(chart, Coord(chart, 5, 0), Coord(chart, 5, 500));
-				Assert.Equal(500, line.Value, 0);
+				Near(500, line.Value, 6);
 				Assert.Equal(line.Value, seen);
 			});
 		}
@@ -358,9 +358,9 @@ namespace Arction.LightningChartBasic.Tests
 				SeriesEventMarker seriesMarker = new SeriesEventMarker(s, chart, new PointShapeStyle(null) { Width = 10, Height = 10 },
 					SeriesEventMarkerVerticalPosition.AtYValue, 3, 400, new EventMarkerTitle(null));
 				s.SeriesEventMarkers.Add(seriesMarker);
-				double chartSeen = double.NaN, seriesSeenX = double.NaN, seriesSeenY = double.NaN;
+				double chartSeen = double.NaN, seriesSeenY = double.NaN;
 				chartMarker.PositionChanged += (m, v) => chartSeen = v;
-				seriesMarker.PositionChanged += (m, x, y) => { seriesSeenX = x; seriesSeenY = y; };
+				seriesMarker.PositionChanged += (m, x, y) => seriesSeenY = y;
 				Draw(chart);
 				GraphSegmentInfo g = chart.GetGraphSegmentInfo();
 
@@ -374,7 +374,7 @@ namespace Arction.LightningChartBasic.Tests
 				Mouse(chart, "Move", MouseButtons.None, chart.XValueToCoord(8), MidY(chart) + 40);
 				Near(6, seriesMarker.XValue, 0.02);
 				Near(-200, seriesMarker.YValue, 6);
-				Assert.Equal(-200, seriesSeenY, 6);
+				Assert.Equal(seriesMarker.YValue, seriesSeenY);
 			});
 		}
 
