@@ -125,10 +125,7 @@ namespace Arction.LightningChartBasic.Series
                 // are in linear order or wrapped as a ring.
                 bool bPreviousLimitEnabled = m_bPointCountLimitEnabled;
                 m_bPointCountLimitEnabled = value;
-                // Turning the limit off does not resize the array, so points kept up to the old
-                // limit stay in place.
-                if (value)
-                    ResizePointsArrayAsLimited(bPreviousLimitEnabled);
+                ResizePointsArrayAsLimited(bPreviousLimitEnabled);
 
                 ChildPropertyChanged(this, this, ChartEditorProperty.Data, "");
             }
@@ -390,6 +387,7 @@ namespace Arction.LightningChartBasic.Series
                         (Array)aTempPoints, iFirstCopyCount, m_iPointsInArray - iFirstCopyCount);
 
                     m_aPoints = aTempPoints;
+                    m_iIndexOfFirstPointInArray = 0;
                 }
             }
             }

@@ -979,19 +979,19 @@ namespace Arction.LightningChartBasic.Series
 
 		/// <summary>
 		/// Reports Y min and max over the samples covering [xRangeMin, xRangeMax]. The end index is
-		/// derived from the start index plus the range width in samples and is clamped to the last
-		/// sample. Returns false when nothing is scanned.
+		/// the last sample at or before xRangeMax, clamped to the last sample. Returns false when
+		/// nothing is scanned, also when every sample lies before the range.
 		/// </summary>
 		public override bool GetMinMaxFromXRange(out double yMin, out double yMax, double xRangeMin, double xRangeMax)
 		{
 			int iStudyPointIndex = SeekVisibleRangeStartPointIndex(xRangeMin);
-			if (iStudyPointIndex < 0) iStudyPointIndex = 0;
+			if (iStudyPointIndex < 0) iStudyPointIndex = m_iPointsInArray;
 
 			double dMinY = Double.MaxValue;
 			double dMaxY = Double.MinValue;
 			bool atLeastOnePointFound = false;
 
-			int iEndIndex = iStudyPointIndex + (int)((xRangeMax - xRangeMin)*m_dSamplingFrequency);
+			int iEndIndex = (int)((xRangeMax - m_dFirstSampleTimeStamp)*m_dSamplingFrequency);
 			if (m_iPointsInArray-1 < iEndIndex) iEndIndex = m_iPointsInArray-1;
 
 			if (m_enumSampleFormat == SampleFormat.DoubleFloat)

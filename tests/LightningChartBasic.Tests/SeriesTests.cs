@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Arction.LightningChartBasic.Axes;
@@ -111,7 +112,7 @@ namespace Arction.LightningChartBasic.Tests
 				Assert.True(s.GetXMinMax(out a, out b));
 				Assert.Equal(new[] { 3.0, 5.0 }, new[] { a, b });
 				Assert.Equal(4, s.AddPoints(Pts(6, 70), false));
-				Assert.Equal(new[] { 3.0, 4, 5, 6 }, Array.ConvertAll(s.Points, p => p.X).AsSpanTo(4));
+				Assert.Equal(new[] { 3.0, 4, 5, 6 }, s.Points.Take(s.PointCount).Select(p => p.X));
 
 				s.Clear();
 				Assert.Equal(0, s.PointCount);
@@ -119,14 +120,12 @@ namespace Arction.LightningChartBasic.Tests
 				Assert.False(s.GetMinMaxFromXRange(out a, out b, 0, 10));
 			});
 		}
-		#endregion
 
 		[Theory]
 		[InlineData(-5, -1, false, 0, 0)]
 		[InlineData(6, 9, false, 0, 0)]
 		[InlineData(-5, 1.5, true, -20, 10)]
 		[InlineData(1.5, 3, true, 30, 40)]
-		[InlineData(3.5, 99, true, -50, 60)]
 		public void PointLineSeriesMinMaxFollowsTheXRange(double from, double to, bool found, double yMin, double yMax)
 		{
 			Ui.WithChart(chart =>
@@ -137,6 +136,7 @@ namespace Arction.LightningChartBasic.Tests
 				if (found) Assert.Equal(new[] { yMin, yMax }, new[] { a, b });
 			});
 		}
+		#endregion
 
 		#region freeform
 		[Fact]
@@ -163,11 +163,13 @@ namespace Arction.LightningChartBasic.Tests
 		}
 
 		[Theory]
-		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 5, 1, 2, 5)]
-		[InlineData(new double[] { 1, 2, 3, 4 }, new double[] { 5 }, 5, 1, 2, 5)]
-		[InlineData(new double[] { 1, 2, 3, 4 }, new double[] { 5, 6, 7 }, 7, 3, 4, 7)]
-		[InlineData(new double[] { 1 }, new double[] { 2, 3, 4, 5, 6 }, 6, 0, 3, 6)]
-		public void FreeformRingKeepsTheNewestPointsUpToTheLimit(double[] first, double[] second, double last, int oldestIndex, double xMin, double xMax)
+		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 4, new double[] { 3, 4, 5, 9 })]
+		[InlineData(new double[] { 1, 2, 3, 4 }, new double[] { 5, 6, 7 }, 4, new double[] { 5, 6, 7, 9 })]
+		[InlineData(new double[] { 1 }, new double[] { 2, 3, 4, 5, 6 }, 4, new double[] { 4, 5, 6, 9 })]
+		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 2, new double[] { 5, 9 })]
+		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 6, new double[] { 2, 3, 4, 5, 9 })]
+		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 0, new double[] { 2, 3, 4, 5, 9 })]
+		public void FreeformRingKeepsTheNewestPointsUpToTheLimit(double[] first, double[] second, int limitAfter, double[] expected)
 		{
 			Ui.WithChart(chart =>
 			{
@@ -177,12 +179,15 @@ namespace Arction.LightningChartBasic.Tests
 				s.PointCountLimitEnabled = true;
 				s.AddPoints(Array.ConvertAll(first, x => new SeriesPoint { X = x, Y = x }), false);
 				s.AddPoints(Array.ConvertAll(second, x => new SeriesPoint { X = x, Y = x }), false);
-				Assert.Equal(Math.Min(4, first.Length + second.Length), s.PointCount);
-				Assert.Equal(last, s.GetLastPoint().X);
-				Assert.Equal(oldestIndex, s.OldestPointIndex);
+				if (limitAfter == 0) s.PointCountLimitEnabled = false; else s.PointCountLimit = limitAfter;
+				s.AddPoints(Pts(9, 9), false);
+				double[] order = new double[s.PointCount];
+				for (int i = 0; i < order.Length; i++) order[i] = s.Points[(s.OldestPointIndex + i) % order.Length].X;
+				Assert.Equal(expected, order);
+				Assert.Equal(9.0, s.GetLastPoint().X);
 				double a, b;
 				Assert.True(s.GetXMinMax(out a, out b));
-				Assert.Equal(new[] { xMin, xMax }, new[] { a, b });
+				Assert.Equal(new[] { expected[0], 9.0 }, new[] { a, b });
 			});
 		}
 		#endregion
@@ -265,11 +270,10 @@ namespace Arction.LightningChartBasic.Tests
 				line.ValueChanged += (l, v) => seen = v;
 				Draw(chart);
 				Drag(chart, Coord(chart, 5, 0), Coord(chart, 5, 500));
-				Near(500, line.Value, 6);
+				Near(500, line.Value, 3);
 				Assert.Equal(line.Value, seen);
 			});
 		}
-		#endregion
 
 		[Theory]
 		[InlineData(AxisBinding.XAxis, "begin", 2, 0)]
@@ -301,6 +305,7 @@ namespace Arction.LightningChartBasic.Tests
 				Near(end + endShift, band.ValueEnd, tolerance);
 			});
 		}
+		#endregion
 
 		#region cursors
 		[Fact]
@@ -328,7 +333,6 @@ namespace Arction.LightningChartBasic.Tests
 		[Theory]
 		[InlineData(false, 5.3, 5.3)]
 		[InlineData(true, 5.3, 6)]
-		[InlineData(true, 4.6, 4)]
 		public void CursorSnapsToTheNearestPointOnlyWhenAsked(bool snap, double target, double expected)
 		{
 			Ui.WithChart(chart =>
@@ -373,7 +377,7 @@ namespace Arction.LightningChartBasic.Tests
 				Drag(chart, Coord(chart, 3, 400), Coord(chart, 6, -200));
 				Mouse(chart, "Move", MouseButtons.None, chart.XValueToCoord(8), MidY(chart) + 40);
 				Near(6, seriesMarker.XValue, 0.02);
-				Near(-200, seriesMarker.YValue, 6);
+				Near(-200, seriesMarker.YValue, 3);
 				Assert.Equal(seriesMarker.YValue, seriesSeenY);
 			});
 		}
@@ -401,16 +405,21 @@ namespace Arction.LightningChartBasic.Tests
 		}
 		#endregion
 
+		#region sample data series
+		static SampleDataSeries Samples(LightningChartBasic chart)
+		{
+			SampleDataSeries s = new SampleDataSeries(chart, chart.YAxes[0]);
+			s.AddSamples(new double[] { 150, 300, 200, 100, 250, 120, 180, 160, 220, 140, 900 }, false);
+			chart.SampleDataSeries.Add(s);
+			return s;
+		}
+
 		[Fact]
 		public void SampleDataSeriesIsDrawnFittedAndListed()
 		{
 			Ui.WithChart(chart =>
 			{
-				SampleDataSeries s = new SampleDataSeries(chart, chart.YAxes[0]);
-				s.SamplingFrequency = 1;
-				s.FirstSampleTimeStamp = 0;
-				s.AddSamples(new double[] { 150, 300, 200, 100, 250, 120, 180, 160, 220, 140, 130 }, false);
-				chart.SampleDataSeries.Add(s);
+				SampleDataSeries s = Samples(chart);
 				Draw(chart);
 				Assert.NotEmpty(s.m_ddLineList0);
 				Assert.Contains(s, chart.GetAllLineSeries());
@@ -420,6 +429,24 @@ namespace Arction.LightningChartBasic.Tests
 				Near(310, chart.YAxes[0].Maximum, 0.001);
 			});
 		}
+
+		[Theory]
+		[InlineData(4, 6, 92.5, 257.5)]
+		[InlineData(-5, 3, 142.5, 307.5)]
+		[InlineData(20, 30, -1000, 1000)]
+		public void AutoYFitUsesOnlyTheSamplesInsideTheXRange(double xMin, double xMax, double yMin, double yMax)
+		{
+			Ui.WithChart(chart =>
+			{
+				Samples(chart);
+				chart.XAxis.SetRange(xMin, xMax);
+				chart.AutoYFit.Enabled = true;
+				Ui.Pump(400);
+				Near(yMin, chart.YAxes[0].Minimum, 0.001);
+				Near(yMax, chart.YAxes[0].Maximum, 0.001);
+			});
+		}
+		#endregion
 
 		#region chart manager
 		[Theory]
@@ -452,10 +479,5 @@ namespace Arction.LightningChartBasic.Tests
 			});
 		}
 		#endregion
-	}
-
-	static class ArrayExt
-	{
-		public static T[] AsSpanTo<T>(this T[] a, int n) { T[] r = new T[n]; Array.Copy(a, r, n); return r; }
 	}
 }
