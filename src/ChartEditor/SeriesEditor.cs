@@ -100,7 +100,7 @@ namespace Arction.LightningChartBasic.ChartEditor
         }
 
         /// <summary>
-        /// Removes from the owner's three series lists every series whose m_axisY is axy. A null
+        /// Removes from the owner's four series lists every series whose m_axisY is axy. A null
         /// list is skipped.
         /// </summary>
         public void RemoveAxesSeriesFromAxisChart(AxisY axy)
@@ -152,6 +152,21 @@ namespace Arction.LightningChartBasic.ChartEditor
                     }
                 }
             }
+
+            if (axy.m_owner.SampleDataSeries != null)
+            {
+                // sampledataseries
+                for (int i = 0; i < axy.m_owner.SampleDataSeries.Count; i++)
+                {
+                    SampleDataSeries sds = axy.m_owner.SampleDataSeries[i];
+
+                    if (sds.m_axisY == axy)
+                    {
+                        axy.m_owner.SampleDataSeries.RemoveAt(i);
+                        i--;
+                    }
+                }
+            }
         }
 
         public AxisY YAxis
@@ -197,6 +212,17 @@ namespace Arction.LightningChartBasic.ChartEditor
                     m_seriesList.Add(bs);
             }
 
+            foreach (SampleDataSeries sds in m_axisY.m_owner.SampleDataSeries)
+            {
+                if (sds.m_axisY == m_axisY)
+                    m_seriesList.Add(sds);
+            }
+
+            // List<T> raises no change events, so the list box only sees the Clear and Add calls
+            // above after this Refresh; it must come before Position is set, or the list box is
+            // asked to select an item it does not hold yet.
+            m_seriesListManager.Refresh();
+
             // Position goes to the first item, then moves to the earlier selection if that series
             // is still in the list. If the series was at index 2 before and now sits at 1,
             // position becomes 1. If it is gone, IndexOf gives -1 and position stays 0.
@@ -209,10 +235,6 @@ namespace Arction.LightningChartBasic.ChartEditor
 
             if (0 <= selIdx && 0 < m_seriesList.Count)
                 m_seriesListManager.Position = selIdx;
-
-            // List<T> raises no change events, so the list box only sees the Clear and Add calls
-            // above after this Refresh.
-            m_seriesListManager.Refresh();
         }
 
         public void ApplyToChart()
@@ -246,6 +268,8 @@ namespace Arction.LightningChartBasic.ChartEditor
                     {
                         if (serBase.GetType() == typeof(BarSeries) && m_axisY.m_owner.BarSeries.IndexOf((BarSeries) serBase) == -1)
                             m_axisY.m_owner.BarSeries.Add((BarSeries) serBase);
+                        else if (serBase.GetType() == typeof(SampleDataSeries) && m_axisY.m_owner.SampleDataSeries.IndexOf((SampleDataSeries) serBase) == -1)
+                            m_axisY.m_owner.SampleDataSeries.Add((SampleDataSeries) serBase);
 
                     }
                 }
@@ -262,9 +286,10 @@ namespace Arction.LightningChartBasic.ChartEditor
             if (dr == DialogResult.OK)
             {
                 m_seriesList.Add(fss.Series);
+                // Refreshed first, so the list box holds the new item before it is selected.
+                m_seriesListManager.Refresh();
                 // Selecting the new last item raises PositionChanged, which shows its editor.
                 m_seriesListManager.Position = m_seriesList.Count - 1;
-                m_seriesListManager.Refresh();
             }
             else if (dr == DialogResult.Cancel)
                 return;
@@ -280,11 +305,11 @@ namespace Arction.LightningChartBasic.ChartEditor
             if (0 <= pos)
             {
                 m_seriesList.RemoveAt(pos);
+                // Refreshed first, so the manager does not look for the removed last item.
+                m_seriesListManager.Refresh();
 
                 if (0 < m_seriesList.Count)
                     m_seriesListManager.Position = (0 < pos) ? pos - 1 : 0;
-
-                m_seriesListManager.Refresh();
             }
         }
 
