@@ -92,6 +92,9 @@ namespace Arction.LightningChartBasic
 		/// the first draw.
 		/// </summary>
 		internal Rectangle m_rectBar = Rectangle.Empty;
+		internal Rectangle m_rectButton1 = Rectangle.Empty;
+		internal Rectangle m_rectButton2 = Rectangle.Empty;
+		internal Rectangle m_rectScrollBox = Rectangle.Empty;
 
 		// Input state.
 		internal bool m_bFocused = false;
@@ -415,10 +418,11 @@ namespace Arction.LightningChartBasic
 			if (!m_bVisible || !m_bEnabled)
 				return;
 
-			Rectangle rectButton1, rectButton2, rectScrollBox;
-			bool bHasScrollBox;
-			int iScrollAreaX, iScrollAreaWidth;
-			GetLayout(out rectButton1, out rectButton2, out rectScrollBox, out bHasScrollBox, out iScrollAreaX, out iScrollAreaWidth);
+			// The rectangles of the last draw. Without a box (LargeChange over the range) its rect is empty.
+			Rectangle rectButton1 = m_rectButton1, rectButton2 = m_rectButton2, rectScrollBox = m_rectScrollBox;
+			bool bHasScrollBox = !rectScrollBox.IsEmpty;
+			int iScrollAreaX = rectButton1.Right;
+			int iScrollAreaWidth = rectButton2.X - rectButton1.Right;
 
 			Point pt = new Point(eventArgs.X, eventArgs.Y);
 			m_bMouseIsOverButton1 = rectButton1.Contains(pt);
@@ -543,55 +547,6 @@ namespace Arction.LightningChartBasic
 				case Keys.PageDown:
 					ScrollBy(m_ulLargeChange, true, ScrollBarScrollType.LargeIncrement);
 					break;
-			}
-		}
-
-		/// <summary>
-		/// Button and scroll box rectangles for the bar rectangle of the last draw, with the layout
-		/// math of the chart's DrawScrollBar. bHasScrollBox is false when LargeChange exceeds the
-		/// range and no box is drawn.
-		/// </summary>
-		private void GetLayout(out Rectangle rectButton1, out Rectangle rectButton2, out Rectangle rectScrollBox,
-			out bool bHasScrollBox, out int iScrollAreaX, out int iScrollAreaWidth)
-		{
-			int iBarX = m_rectBar.X;
-			int iBarY = m_rectBar.Y;
-			int iBarWidth = m_rectBar.Width;
-			int iBarHeight = m_rectBar.Height;
-
-			int iButtonWidth = m_buttonOptions.m_iWidth;
-			int iButtonHeight = m_buttonOptions.m_iHeight;
-			int iButtonY = iBarY + (iBarHeight - iButtonHeight) / 2;
-			if (m_buttonOptions.m_bAutoSize)
-			{
-				iButtonWidth = iBarHeight;
-				iButtonHeight = iButtonWidth;
-				iButtonY = iBarY;
-			}
-			rectButton1 = new Rectangle(iBarX, iButtonY, iButtonWidth, iButtonHeight);
-			rectButton2 = new Rectangle(iBarX + iBarWidth - iButtonWidth, iButtonY, iButtonWidth, iButtonHeight);
-
-			iScrollAreaX = iBarX + iButtonWidth;
-			iScrollAreaWidth = iBarWidth - iButtonWidth * 2;
-
-			rectScrollBox = Rectangle.Empty;
-			bHasScrollBox = !(m_ulLargeChange > m_ulMaximum - m_ulMinimum);
-			if (bHasScrollBox)
-			{
-				int iScrollBoxWidth = (int)((ulong)(iScrollAreaWidth * (long)m_ulLargeChange) / (m_ulMaximum - m_ulMinimum));
-				if (iScrollBoxWidth < 1)
-					iScrollBoxWidth = 1;
-				iScrollBoxWidth = iScrollBoxWidth >= 10 ? iScrollBoxWidth : 10;
-
-				int iScrollBoxPosToX = (int)((ulong)((long)(m_ulValue - m_ulMinimum) * iScrollAreaWidth) / (m_ulMaximum - m_ulMinimum));
-				iScrollBoxPosToX = iScrollBoxPosToX <= iScrollAreaWidth - iScrollBoxWidth ? iScrollBoxPosToX : iScrollAreaWidth - iScrollBoxWidth;
-
-				int iScrollBoxHeight = m_scrollBoxOptions.m_iHeight;
-				if (m_scrollBoxOptions.m_bAutoSize)
-					iScrollBoxHeight = iBarHeight;
-
-				rectScrollBox = new Rectangle(iScrollAreaX + iScrollBoxPosToX, iBarY + (iBarHeight - iScrollBoxHeight) / 2,
-					iScrollBoxWidth, iScrollBoxHeight);
 			}
 		}
 

@@ -129,6 +129,10 @@ namespace Arction.LightningChartBasic {
 
             // store scrollbar rect
             scrollBar.m_rectBar = new Rectangle(iBarX, iBarY, iBarWidth, iBarHeight);
+            // and the button and scroll box rects, which the bar hit-tests its input against
+            scrollBar.m_rectButton1 = new Rectangle(iBarX, iButtonY, iButtonWidth, iButtonHeight);
+            scrollBar.m_rectButton2 = new Rectangle(iBarX + iBarWidth - iButtonWidth, iButtonY, iButtonWidth, iButtonHeight);
+            scrollBar.m_rectScrollBox = bDrawScrollBox ? new Rectangle(iScrollBoxX, iScrollBoxY, iScrollBoxWidth, iScrollBoxHeight) : Rectangle.Empty;
 
             // build focus rect
             if (scrollBar.m_bFocused && scrollBar.m_ddFocusRect == null) {
