@@ -153,29 +153,7 @@ namespace Arction.LightningChartBasic
 				}
 
 				// Y pos.
-				switch (marker.m_enumVertPosition) {
-					case ChartEventMarkerVerticalPosition.Top:
-						yCoord = 0;
-						break;
-					case ChartEventMarkerVerticalPosition.GraphTop:
-						yCoord = m_iGraphMarginTop;
-						break;
-					case ChartEventMarkerVerticalPosition.GraphCenter:
-						// This is the midpoint between the graph top and bottom. Example: height
-						// 400, top margin 20, bottom margin 30 give (400 - 30 + 20) / 2 = 195,
-						// halfway between 20 and 370. The default case uses the same value.
-						yCoord = (m_iClientSizeH - m_iGraphMarginBottom + m_iGraphMarginTop) / 2f;
-						break;
-					case ChartEventMarkerVerticalPosition.GraphBottom:
-						yCoord = m_iClientSizeH - m_iGraphMarginBottom;
-						break;
-					case ChartEventMarkerVerticalPosition.Bottom:
-						yCoord = m_iClientSizeH;
-						break;
-					default:
-						yCoord = (m_iClientSizeH - m_iGraphMarginBottom + m_iGraphMarginTop) / 2f;
-						break;
-				}
+				yCoord = ChartEventMarkerYCoord(marker.m_enumVertPosition);
 
 				xCoord += marker.m_offset.X;
 				yCoord += marker.m_offset.Y;
@@ -198,6 +176,31 @@ namespace Arction.LightningChartBasic
 				m_rd.DrawRotatedStringBatch(listTexts);
 		}
 
+
+
+		/// <summary>
+		/// Y coordinate of a chart event marker's vertical position, before its offset is added.
+		/// </summary>
+		internal float ChartEventMarkerYCoord(ChartEventMarkerVerticalPosition verticalPosition)
+		{
+			switch (verticalPosition) {
+				case ChartEventMarkerVerticalPosition.Top:
+					return 0;
+				case ChartEventMarkerVerticalPosition.GraphTop:
+					return m_iGraphMarginTop;
+				case ChartEventMarkerVerticalPosition.GraphCenter:
+					// This is the midpoint between the graph top and bottom. Example: height
+					// 400, top margin 20, bottom margin 30 give (400 - 30 + 20) / 2 = 195,
+					// halfway between 20 and 370. The default case uses the same value.
+					return (m_iClientSizeH - m_iGraphMarginBottom + m_iGraphMarginTop) / 2f;
+				case ChartEventMarkerVerticalPosition.GraphBottom:
+					return m_iClientSizeH - m_iGraphMarginBottom;
+				case ChartEventMarkerVerticalPosition.Bottom:
+					return m_iClientSizeH;
+				default:
+					return (m_iClientSizeH - m_iGraphMarginBottom + m_iGraphMarginTop) / 2f;
+			}
+		}
 
 
 		private void DrawSeriesEventMarkers(double xAxisMin, double xAxisMax, PointLineSeriesBase ls, GraphSegmentInfo gsdi, int graphSegmentIndex, int sweepPageIndex)

@@ -625,8 +625,8 @@ namespace Arction.LightningChartBasic
             m_chartMarkerUnderDragging = null;
             m_seriesMarkerUnderDragging = null;
             m_scrollBarUnderDragging = null;
-            // All series are used here, not the hit-test list, so any series' legend check box can
-            // be toggled.
+            // All series are used here, not the hit-test list, so any series shown in the legend
+            // box can be toggled by its check box.
             List<SeriesBase> listSeriesHitTest = GetAllSeries();
 
             bool bInsideGraphArea = false;
@@ -643,7 +643,7 @@ namespace Arction.LightningChartBasic
                     #region Hide/unhide if user clicked/released mouse on visibility checkbox
                     // A toggle needs both the press and the release inside the same series' check
                     // box. Dragging off the box cancels it.
-                    if (eventArgs.X >= ser.m_rectLegendCheckBox.X && eventArgs.X <= ser.m_rectLegendCheckBox.Right &&
+                    if (ser.m_title.m_bShowInLegendBox && eventArgs.X >= ser.m_rectLegendCheckBox.X && eventArgs.X <= ser.m_rectLegendCheckBox.Right &&
                         eventArgs.Y >= ser.m_rectLegendCheckBox.Y && eventArgs.Y <= ser.m_rectLegendCheckBox.Bottom &&
                         m_pnMouseDownCoord.X >= ser.m_rectLegendCheckBox.X && m_pnMouseDownCoord.X <= ser.m_rectLegendCheckBox.Right &&
                         m_pnMouseDownCoord.Y >= ser.m_rectLegendCheckBox.Y && m_pnMouseDownCoord.Y <= ser.m_rectLegendCheckBox.Bottom)

@@ -26,7 +26,7 @@ namespace Arction.LightningChartBasic.EventMarkers
 		internal bool							m_bBlinkOnMouseOver							= true;
 		internal double							m_dXValue									= 0;
 		/// <summary>
-		/// For unbound chart markers, this offset holds the dragged screen position.
+		/// For unbound chart markers, a drag sets this offset so that the symbol lands under the mouse.
 		/// </summary>
 		internal Point							m_offset									= new Point( 0, 0 );
 
@@ -296,19 +296,22 @@ namespace Arction.LightningChartBasic.EventMarkers
 					bool											bProcessValueChange					= false;
 
 					// A ChartEventMarker not bound to the X axis follows the mouse freely, and its
-					// offset is set to the mouse position. All other markers move only along X,
-					// with the X value converted from the mouse X coordinate.
+					// offset is set so that the symbol lands under the mouse. All other markers move
+					// only along X, with the X value converted from the mouse X coordinate.
 					if( this is ChartEventMarker )
 					{
 						if( ( (ChartEventMarker) this ).m_bBindToXAxis == false )
 						{
-							m_offset.Y										= eventArguments.Y;
+							m_offset.Y										= eventArguments.Y - ChartTools.RoundToInt( chart.ChartEventMarkerYCoord( ( (ChartEventMarker) this ).m_enumVertPosition ) );
 							m_offset.X										= eventArguments.X;
 							bProcessValueChange								= true;
 						}
 					}
 
-					if( !bProcessValueChange )
+					// A series marker's own XValue raises its own PositionChanged.
+					if( !bProcessValueChange && this is SeriesEventMarker )
+						( (SeriesEventMarker) this ).XValue				= chart.CoordXToXValue( eventArguments.X );
+					else if( !bProcessValueChange )
 						XValue											= chart.CoordXToXValue( eventArguments.X );
 				}
 				catch

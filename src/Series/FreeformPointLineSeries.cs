@@ -286,9 +286,9 @@ namespace Arction.LightningChartBasic.Series
                 {        
             #region else m_iPointsInArray <= m_iPointCountLimit
 
-                    // The array only needs to grow when it is shorter than the new limit. A larger
-                    // array is kept as it is.
-                    if (m_aPoints.Length < m_iPointCountLimit) 
+                    // The array is rebuilt when it is shorter than the new limit or its points are
+                    // wrapped as a ring. Only a long enough array in linear order is kept as it is.
+                    if (m_aPoints.Length < m_iPointCountLimit || m_iIndexOfFirstPointInArray != 0) 
                     // Array that stores points must be enlarged to allow storing desired number of points
                     {
                         // Array.Resize keeps the element order, which is enough only when the

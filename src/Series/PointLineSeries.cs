@@ -329,10 +329,10 @@ namespace Arction.LightningChartBasic.Series {
           dTemp = Math.Max(dTemp, m_dLinePreviousUpdateLastPointX);
           int iStart = m_iLineLastRangeSeekStartPointIndex0;
           if (sweepPageIndex == 1) iStart = m_iLineLastRangeSeekStartPointIndex1;
-          // A seek from the very start means a full rebuild, so the cursor resolver no longer lags
-          // behind added points.
-          if (iStart == 0) m_bPointsAddedSinceCursorResolverFullUpdate = false;
           iStartPointIndex = SeekVisibleRangeStartPointIndex(dTemp, iStart);
+          // Only a draw that starts at the first point is a full rebuild, after which the cursor
+          // resolver no longer lags behind added points.
+          if (iStartPointIndex == 0) m_bPointsAddedSinceCursorResolverFullUpdate = false;
         } else {
           //Only update the new points since last point update.
           iStartPointIndex = m_iLinePreviousUpdateLastSampleIndex;

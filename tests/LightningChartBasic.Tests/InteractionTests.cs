@@ -405,6 +405,15 @@ namespace Arction.LightningChartBasic.Tests
 				chart.Refresh();
 				Click(chart, pb);
 				Assert.True(b.Visible);
+
+				b.Title.ShowInLegendBox = false;
+				hidden.Title.ShowInLegendBox = true;
+				hidden.Title.Text = b.Title.Text;
+				chart.Refresh();
+				Assert.Equal(pb, Center(hidden.m_rectLegendCheckBox));
+				Click(chart, pb);
+				Assert.False(hidden.Visible);
+				Assert.True(b.Visible);
 			});
 		}
 

@@ -169,15 +169,16 @@ namespace Arction.LightningChartBasic.Tests
 		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 2, new double[] { 5, 9 })]
 		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 6, new double[] { 2, 3, 4, 5, 9 })]
 		[InlineData(new double[] { 1, 2, 3 }, new double[] { 4, 5 }, 0, new double[] { 2, 3, 4, 5, 9 })]
+		[InlineData(new double[] { 1, 2, 3, 4 }, new double[] { 5, 6, 7 }, 6, new double[] { 4, 5, 6, 7, 9 })]
 		public void FreeformRingKeepsTheNewestPointsUpToTheLimit(double[] first, double[] second, int limitAfter, double[] expected)
 		{
 			Ui.WithChart(chart =>
 			{
 				FreeformPointLineSeries s = new FreeformPointLineSeries(chart, chart.YAxes[0]);
 				chart.FreeformPointLineSeries.Add(s);
+				s.AddPoints(Array.ConvertAll(first, x => new SeriesPoint { X = x, Y = x }), false);
 				s.PointCountLimit = 4;
 				s.PointCountLimitEnabled = true;
-				s.AddPoints(Array.ConvertAll(first, x => new SeriesPoint { X = x, Y = x }), false);
 				s.AddPoints(Array.ConvertAll(second, x => new SeriesPoint { X = x, Y = x }), false);
 				if (limitAfter == 0) s.PointCountLimitEnabled = false; else s.PointCountLimit = limitAfter;
 				s.AddPoints(Pts(9, 9), false);
@@ -362,11 +363,21 @@ namespace Arction.LightningChartBasic.Tests
 				SeriesEventMarker seriesMarker = new SeriesEventMarker(s, chart, new PointShapeStyle(null) { Width = 10, Height = 10 },
 					SeriesEventMarkerVerticalPosition.AtYValue, 3, 400, new EventMarkerTitle(null));
 				s.SeriesEventMarkers.Add(seriesMarker);
-				double chartSeen = double.NaN, seriesSeenY = double.NaN;
+				ChartEventMarker freeMarker = new ChartEventMarker(chart, new PointShapeStyle(null) { Width = 10, Height = 10 },
+					ChartEventMarkerVerticalPosition.GraphCenter, false, 0, new EventMarkerTitle(null), new Point(450, 0));
+				chart.ChartEventMarkers.Add(freeMarker);
+				double chartSeen = double.NaN, seriesSeenX = double.NaN, seriesSeenY = double.NaN;
 				chartMarker.PositionChanged += (m, v) => chartSeen = v;
-				seriesMarker.PositionChanged += (m, x, y) => seriesSeenY = y;
+				seriesMarker.PositionChanged += (m, x, y) => { seriesSeenX = x; seriesSeenY = y; };
 				Draw(chart);
 				GraphSegmentInfo g = chart.GetGraphSegmentInfo();
+
+				RectangleF r = freeMarker.m_rectSymbolPage0;
+				Drag(chart, new PointF(r.X + r.Width / 2, r.Y + r.Height / 2), new PointF(300, 320));
+				Draw(chart);
+				r = freeMarker.m_rectSymbolPage0;
+				Near(300, r.X + r.Width / 2, 1);
+				Near(320, r.Y + r.Height / 2, 1);
 
 				Drag(chart, new PointF(chart.XValueToCoord(3), g.FirstSegmentTop), new PointF(chart.XValueToCoord(7), g.FirstSegmentTop + 30));
 				Mouse(chart, "Move", MouseButtons.None, chart.XValueToCoord(8), g.FirstSegmentTop + 40);
@@ -379,6 +390,25 @@ namespace Arction.LightningChartBasic.Tests
 				Near(6, seriesMarker.XValue, 0.02);
 				Near(-200, seriesMarker.YValue, 3);
 				Assert.Equal(seriesMarker.YValue, seriesSeenY);
+				Assert.Equal(seriesMarker.XValue, seriesSeenX);
+			});
+		}
+
+		[Fact]
+		public void TrackSeriesMarkerWarnsWhenPointsAreAddedAfterADraw()
+		{
+			Ui.WithChart(chart =>
+			{
+				PointLineSeries s = Line(chart, 0, 0, 2, 50, 4, 100);
+				s.SeriesEventMarkers.Add(new SeriesEventMarker(s, chart, new PointShapeStyle(null),
+					SeriesEventMarkerVerticalPosition.TrackSeries, 2, 0, new EventMarkerTitle(null)));
+				List<ErrorType> errors = new List<ErrorType>();
+				chart.ChartError += (type, text, details, c, source, time) => errors.Add(type);
+				Draw(chart);
+				Assert.Empty(errors);
+				s.AddPoints(Pts(6, 25, 8, 75), true);
+				Draw(chart);
+				Assert.Contains(ErrorType.InvalidSeriesResolverDataWithSeriesEventMarker, errors);
 			});
 		}
 
