@@ -16,6 +16,12 @@ namespace Arction.LightningChartBasic.Printing
 		private Printer m_printer = null;
 
 		/// <summary>
+		/// The document's own print controller. Mono's preview control leaves its preview
+		/// controller on the document, so the Print button puts this one back.
+		/// </summary>
+		private PrintController m_printController = null;
+
+		/// <summary>
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
@@ -33,6 +39,7 @@ namespace Arction.LightningChartBasic.Printing
 		internal Preview(LightningChartBasic chart)
 		{
 			InitializeComponent();
+			m_printController = printDocument.PrintController;
 
 			// The preview control shows printDocument (set in InitializeComponent), and the
 			// Printer draws on that document's pages.
@@ -142,6 +149,7 @@ namespace Arction.LightningChartBasic.Printing
 		{
 			// Prints with the settings the preview was drawn with, so the paper gets what is
 			// shown. Printer.Print leaves preview mode; the preview pages already drawn stay.
+			printDocument.PrintController = m_printController;
 			m_printer.Print(m_printer.m_bUseBackgroundFill, m_printer.m_bUseGraphFill, m_printer.m_bDoubleResolution,
 							m_printer.m_header, m_printer.m_footer, m_printer.m_bKeepAspectRatio);
 		}

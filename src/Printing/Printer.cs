@@ -347,6 +347,10 @@ namespace Arction.LightningChartBasic.Printing
         /// </summary>
         internal void RenderFinishedOnChart()
         {
+            // Cleared first, so the redraws that restoring the fills and size cause do not call
+            // back here and draw the image again.
+            m_chart.m_bCaptureImage = false;
+
             if (m_bReloadImage || m_bitmap == null)
             {
                 // Clearing the reload flag after capture lets later pages and previews reuse this
@@ -369,8 +373,6 @@ namespace Arction.LightningChartBasic.Printing
                 else
                     m_chart.Refresh();
             }
-
-            m_chart.m_bCaptureImage = false;
 
             if (m_bitmap != null)
             {

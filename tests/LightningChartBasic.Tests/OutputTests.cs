@@ -232,8 +232,10 @@ namespace Arction.LightningChartBasic.Tests
 			});
 		}
 
-		[Fact]
-		public void PrintSendsTheChartToTheDefaultPrinter()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void PrintSendsTheChartToTheDefaultPrinter(bool fromPreviewButton)
 		{
 			string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 			Func<int> count = () => Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").Length : 0;
@@ -241,11 +243,33 @@ namespace Arction.LightningChartBasic.Tests
 			Ui.WithChart(chart =>
 			{
 				chart.Refresh();
-				chart.Print();
+				if (!fromPreviewButton)
+				{
+					chart.Print();
+					return;
+				}
+				// Once the preview has drawn its pages, its Print button is pressed.
+				bool pressed = false;
+				EventHandler idle = (s, e) =>
+				{
+					foreach (Form form in Application.OpenForms)
+						if (form is Preview && form.Visible && !pressed)
+						{
+							pressed = true;
+							Ui.Pump(300);
+							Ui.Field<Button>(form, "buttonPrint").PerformClick();
+							form.Close();
+							return;
+						}
+				};
+				Application.Idle += idle;
+				try { chart.PrintPreview(); }
+				finally { Application.Idle -= idle; }
 			});
 			DateTime end = DateTime.Now.AddSeconds(30);
 			while (count() == before && DateTime.Now < end) System.Threading.Thread.Sleep(200);
-			Assert.True(count() > before);
+			System.Threading.Thread.Sleep(1000);
+			Assert.Equal(before + 1, count());
 		}
 
 		[Theory]
