@@ -237,6 +237,8 @@ namespace Arction.LightningChartBasic
 									pt.X = solveResult.NearestX;
 									pt.Y = (solveResult.CoordTop + solveResult.CoordBottom) / 2f;
 									marker.m_fTrackYCoord = pt.Y;  // Need to update track yCoord.
+								} else {
+									pt.Y = marker.m_fTrackYCoord;
 								}
 							} else {
 								pt.Y = marker.m_fTrackYCoord;
