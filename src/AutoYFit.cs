@@ -130,6 +130,8 @@ namespace Arction.LightningChartBasic
                 {
                     m_timerAutoFit = new System.Windows.Forms.Timer();
                     m_timerAutoFit.Tick += new System.EventHandler(m_timerAutoFit_Tick);
+                    m_timerAutoFit.Interval = (int)m_uiUpdateIntervalMS;
+                    m_timerAutoFit.Enabled = m_bEnabled;
                 }
             }
 
