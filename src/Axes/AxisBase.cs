@@ -195,6 +195,7 @@ namespace Arction.LightningChartBasic.Axes
 			{
 				// This clamps so that Minimum never gets closer than cdMinRange to Maximum. A
 				// value above that limit is cut to Maximum - cdMinRange, not refused.
+				double dOldMinimum = this.m_dMinimum;
 				if (value <= this.m_dMaximum - cdMinRange)
 					this.m_dMinimum = value;
 				else
@@ -215,13 +216,12 @@ namespace Arction.LightningChartBasic.Axes
 					m_owner.RaiseEvent(RangeChanged, new object[] { m_dMinimum, m_dMaximum, this });
 				}
 
-				// The AxisX branch calls m_owner with no null check, so a value above the old
-				// minimum on an axis with no owner chart throws. value > m_dMinimum only holds
-				// when the clamp lowered the stored value.
+				// On an X axis with an owner chart, old data is dropped whenever the stored
+				// minimum rises above its previous value.
 				if (this is AxisX)
 				{
 					this.ChildPropertyChanged(this, this, (uint)ChartTools.ChangeFlags.REQ_RECALC | (uint)ChartTools.ChangeFlags.PARENT_AFFECTED, "");
-					if (value > m_dMinimum)
+					if (m_dMinimum > dOldMinimum && m_owner != null)
 					{
 						m_owner.DropOldData();
 					}
