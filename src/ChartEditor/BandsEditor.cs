@@ -18,6 +18,8 @@ namespace Arction.LightningChartBasic.ChartEditor
 
         private CurrencyManager m_bandListManager = null;
         private List<Band> m_bands = new List<Band>();
+        // The band whose values the controls currently show.
+        private Band m_shownBand = null;
 
         #endregion
 
@@ -75,6 +77,8 @@ namespace Arction.LightningChartBasic.ChartEditor
 
         private void m_bandListManager_PositionChanged(object sender, EventArgs e)
         {
+            if (m_shownBand != null && m_shownBand != GetSelectedBand() && m_bands.Contains(m_shownBand))
+                SaveTo(m_shownBand);
             ShowSelectedBand();
         }
 
@@ -97,6 +101,7 @@ namespace Arction.LightningChartBasic.ChartEditor
                 numericTextBoxValueBegin.Text = band.ValueBegin.ToString();
                 numericTextBoxValueEnd.Text = band.ValueEnd.ToString();
                 checkBoxVisible.Checked = band.Visible; 
+                m_shownBand = band;
             }
         }
 
@@ -117,26 +122,31 @@ namespace Arction.LightningChartBasic.ChartEditor
             Band band = GetSelectedBand();
             if (band != null)
             {
-                band.Behind = checkBoxBehind.Checked;
-                // Parses the combo text by name, so the combo items must match AxisBinding member
-                // names exactly. This throws if nothing is selected.
-                band.Binding = (AxisBinding)Enum.Parse(typeof(AxisBinding), comboBoxBinding.SelectedItem.ToString());
-                band.BlinkOnMouseOver = checkBoxBlinkOnMouseOver.Checked;
-                band.BorderColor = colorSelectorBorderColor.Color;
-                band.BorderWidth = FormEditor.ParseFloat(numericTextBoxBorderWidth.Text);
-                fillEditor.ApplyTo(band.Fill);
-                band.MouseInteraction = checkBoxMouseInteraction.Checked;
-                band.MouseMove = checkBoxMouseMove.Checked;
-                band.MouseResize = checkBoxMouseResize.Checked;
-                //title
-                seriesTitleEditor.Update(band.Title);
-                band.ValueBegin = FormEditor.ParseDouble(numericTextBoxValueBegin.Text);
-                band.ValueEnd = FormEditor.ParseDouble(numericTextBoxValueEnd.Text);
-                band.Visible = checkBoxVisible.Checked;
+                SaveTo(band);
 
                 // Refreshes so the list box text picks up a changed title.
                 m_bandListManager.Refresh();
             }
+        }
+
+        private void SaveTo(Band band)
+        {
+            band.Behind = checkBoxBehind.Checked;
+            // Parses the combo text by name, so the combo items must match AxisBinding member
+            // names exactly. This throws if nothing is selected.
+            band.Binding = (AxisBinding)Enum.Parse(typeof(AxisBinding), comboBoxBinding.SelectedItem.ToString());
+            band.BlinkOnMouseOver = checkBoxBlinkOnMouseOver.Checked;
+            band.BorderColor = colorSelectorBorderColor.Color;
+            band.BorderWidth = FormEditor.ParseFloat(numericTextBoxBorderWidth.Text);
+            fillEditor.ApplyTo(band.Fill);
+            band.MouseInteraction = checkBoxMouseInteraction.Checked;
+            band.MouseMove = checkBoxMouseMove.Checked;
+            band.MouseResize = checkBoxMouseResize.Checked;
+            //title
+            seriesTitleEditor.Update(band.Title);
+            band.ValueBegin = FormEditor.ParseDouble(numericTextBoxValueBegin.Text);
+            band.ValueEnd = FormEditor.ParseDouble(numericTextBoxValueEnd.Text);
+            band.Visible = checkBoxVisible.Checked;
         }
 
         /// <summary>
