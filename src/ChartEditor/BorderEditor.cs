@@ -199,7 +199,7 @@ namespace Arction.LightningChartBasic.ChartEditor
 		{
 			get
 			{				
-				return colorSelectorBorderColor2.BackColor;
+				return colorSelectorBorderColor2.Color;
 			}
 			set
 			{
