@@ -87,8 +87,13 @@ namespace Arction.LightningChartBasic.ChartEditor
 
         List<ConstantLine> m_constantLines = new List<ConstantLine>();
 
+        // The line whose values the controls currently show.
+        private ConstantLine m_shownConstantLine = null;
+
         void m_constantLineListManager_PositionChanged(object sender, EventArgs e)
         {
+            if (m_shownConstantLine != null && m_shownConstantLine != GetSelectedConstantLine() && m_constantLines.Contains(m_shownConstantLine))
+                SaveTo(m_shownConstantLine);
             ShowSelectedConstantLine();
         }
 
@@ -103,6 +108,7 @@ namespace Arction.LightningChartBasic.ChartEditor
                 seriesTitleEditor.Title = constantLine.Title;
                 numericTextBoxValue.Text = constantLine.Value.ToString();
                 checkBoxVisible.Checked = constantLine.Visible;
+                m_shownConstantLine = constantLine;
             }
         }
 
@@ -127,15 +133,20 @@ namespace Arction.LightningChartBasic.ChartEditor
             ConstantLine constantLine = GetSelectedConstantLine();
             if (constantLine != null)
             {
-                constantLine.Behind = checkBoxBehind.Checked;
-                constantLine.BlinkOnMouseOver = checkBoxBlinkOnMouseOver.Checked;
-                lineStyleEditor.ApplyTo(constantLine.LineStyle);
-                seriesTitleEditor.Update(constantLine.Title);
-                constantLine.Value = FormEditor.ParseDouble(numericTextBoxValue.Text);
-                constantLine.Visible = checkBoxVisible.Checked;
+                SaveTo(constantLine);
                 // Refreshes the list so that a changed title shows at once.
                 m_constantLineListManager.Refresh();
             }
+        }
+
+        private void SaveTo(ConstantLine constantLine)
+        {
+            constantLine.Behind = checkBoxBehind.Checked;
+            constantLine.BlinkOnMouseOver = checkBoxBlinkOnMouseOver.Checked;
+            lineStyleEditor.ApplyTo(constantLine.LineStyle);
+            seriesTitleEditor.Update(constantLine.Title);
+            constantLine.Value = FormEditor.ParseDouble(numericTextBoxValue.Text);
+            constantLine.Visible = checkBoxVisible.Checked;
         }
 
         private ConstantLine GetSelectedConstantLine()
