@@ -274,9 +274,10 @@ namespace Arction.LightningChartBasic.ChartEditor
                 // The up-down runs from 0 to 255, so the cast to byte never wraps.
                 bmp.ImageAlpha = (byte)this.numericUpDownBitmapImageAlpha.Value;
                 bmp.ImageTintColor = this.colorSelectorImageTintColor.Color;
-                // Requires a selected layout, or this throws; loading a fill with a bitmap sets
-                // one.
-                bmp.Layout = (BitmapFillLayout)Enum.Parse(typeof(BitmapFillLayout), this.comboBoxBitmapLayout.SelectedItem.ToString());
+                // With no selected layout the bitmap fill keeps its current layout; loading a fill
+                // with a bitmap sets one.
+                if (this.comboBoxBitmapLayout.SelectedItem != null)
+                    bmp.Layout = (BitmapFillLayout)Enum.Parse(typeof(BitmapFillLayout), this.comboBoxBitmapLayout.SelectedItem.ToString());
             }
             // Reassigned even when unchanged, so a newly created bitmap fill reaches the target.
             value.Bitmap = bmp;
