@@ -59,8 +59,7 @@ namespace Arction.LightningChartBasic.ChartEditor
             try
             {
                 // Batches all property changes so the chart is not updated after each assignment.
-                // EndUpdate is only reached on success; when a step throws, the catch below does
-                // not call it.
+                // EndUpdate runs in the finally block, whether or not a step throws.
                 m_chart.BeginUpdate();
 
                 // xaxis
@@ -92,9 +91,6 @@ namespace Arction.LightningChartBasic.ChartEditor
 
                 // scrollbars
                 ApplyScrollBars();
-
-                // Reached only when every Apply step finished without throwing.
-                m_chart.EndUpdate();
             }
             catch (Exception exc)
             {
@@ -110,6 +106,11 @@ namespace Arction.LightningChartBasic.ChartEditor
                 // Shows the full exception text, including its type and stack trace, not just the
                 // message.
                 MessageBox.Show(exc.ToString());
+            }
+            finally
+            {
+                // Ends the batch update whether every Apply step finished or one threw.
+                m_chart.EndUpdate();
             }
 
         }
