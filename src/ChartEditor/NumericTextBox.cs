@@ -64,7 +64,7 @@ namespace Arction.LightningChartBasic.ChartEditor
         {
             // Parses with the current culture and throws FormatException or OverflowException on
             // empty, partial or out-of-range text. A decimal separator makes IntValue fail.
-            get { return int.Parse(this.Text); }
+            get { return int.Parse(this.Text, NumberStyles.Integer | NumberStyles.AllowThousands); }
         }
         /// <summary>Get numeric value of the input text.</summary>
         [Description("Decimal value.")]
@@ -78,7 +78,7 @@ namespace Arction.LightningChartBasic.ChartEditor
         {
             // ulong cannot hold a negative value, so text with the negative sign throws even
             // though it can be typed.
-            get { return ulong.Parse(this.Text); }
+            get { return ulong.Parse(this.Text, NumberStyles.Integer | NumberStyles.AllowThousands); }
         }
 
         /// <summary>Allow spaces in the text or not. Startup default is false.</summary>
