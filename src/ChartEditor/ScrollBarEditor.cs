@@ -16,6 +16,8 @@ namespace Arction.LightningChartBasic.ChartEditor
     {
         CurrencyManager m_scrollBarListManager = null;
         List<ScrollBar> m_scrollBars = new List<ScrollBar>();
+        // The bar whose values the controls currently show.
+        ScrollBar m_shownScrollBar = null;
 
         public ScrollBarEditor()
         {
@@ -53,6 +55,8 @@ namespace Arction.LightningChartBasic.ChartEditor
 
         private void m_scrollBarListManager_PositionChanged(object sender, EventArgs e)
         {
+            if (m_shownScrollBar != null && m_shownScrollBar != GetSelectedScrollBar() && m_scrollBars.Contains(m_shownScrollBar))
+                SaveTo(m_shownScrollBar);
             ShowSelectedScrollBar();
         }
 
@@ -76,8 +80,8 @@ namespace Arction.LightningChartBasic.ChartEditor
                 colorSelectorButtonColor2.Color = selectedScrollBar.ButtonOptions.Color2;
                 FormEditor.SetComboBoxValue(comboBoxButtonGradientFill, selectedScrollBar.ButtonOptions.GradientFill);
                 // NumericUpDown.Value throws if the value lies outside the control's
-                // Minimum..Maximum range. The defaults of 0..100 apply to the offset, height and
-                // interval boxes too.
+                // Minimum..Maximum range. The defaults of 0..100 apply to the height and interval
+                // boxes too; the offset boxes widen their range to take the bar's offset.
                 numericUpDownButtonHeight.Value = (decimal)selectedScrollBar.ButtonOptions.Height;
                 pointStyleEditorButtonIcon.Style = selectedScrollBar.ButtonOptions.Icon;
                 FormEditor.SetComboBoxValue(comboBoxButtonGradientDirection, selectedScrollBar.ButtonOptions.LinearGradientDirection);
@@ -96,7 +100,11 @@ namespace Arction.LightningChartBasic.ChartEditor
                 numericTextBoxMouseWheelChange.Text = selectedScrollBar.MouseWheelChange.ToString();
 
                 numericUpDownRepeatIntervalms.Value = (decimal)selectedScrollBar.RepeatIntervalMs;
+                numericUpDownAlignmentOffsetX.Minimum = Math.Min(numericUpDownAlignmentOffsetX.Minimum, (decimal)selectedScrollBar.Offset.X);
+                numericUpDownAlignmentOffsetX.Maximum = Math.Max(numericUpDownAlignmentOffsetX.Maximum, (decimal)selectedScrollBar.Offset.X);
                 numericUpDownAlignmentOffsetX.Value = (decimal)selectedScrollBar.Offset.X;
+                numericUpDownAlignmentOffsetY.Minimum = Math.Min(numericUpDownAlignmentOffsetY.Minimum, (decimal)selectedScrollBar.Offset.Y);
+                numericUpDownAlignmentOffsetY.Maximum = Math.Max(numericUpDownAlignmentOffsetY.Maximum, (decimal)selectedScrollBar.Offset.Y);
                 numericUpDownAlignmentOffsetY.Value = (decimal)selectedScrollBar.Offset.Y;
 
                 checkBoxScrollBoxAutosize.Checked = selectedScrollBar.ScrollBoxOptions.AutoSize;
@@ -110,6 +118,7 @@ namespace Arction.LightningChartBasic.ChartEditor
                 FormEditor.SetComboBoxValue(comboBoxScrollBoxStyle, selectedScrollBar.ScrollBoxOptions.Style);
 
                 checkBoxVisible.Checked = selectedScrollBar.Visible;
+                m_shownScrollBar = selectedScrollBar;
             }
         }
 
@@ -134,56 +143,61 @@ namespace Arction.LightningChartBasic.ChartEditor
 
             if (scrollBar != null)
             {
-                // Enum.Parse needs each combo box item's text to match an enum member name
-                // exactly. A combo box with no selection makes SelectedItem null, and ToString
-                // then throws.
-                scrollBar.Alignment = (ScrollBarAlignment)Enum.Parse(typeof(ScrollBarAlignment), comboBoxAlignment.SelectedItem.ToString());
-                fillEditorBackground.ApplyTo(scrollBar.BackgroundFill);
-                borderEditor.ApplyTo(scrollBar.Border);
-                scrollBar.ButtonOptions.AutoSize = checkBoxButtonAutosize.Checked;
-                scrollBar.ButtonOptions.BorderColor = colorSelectorButtonBorderColor.Color;
-                scrollBar.ButtonOptions.BorderWidth = FormEditor.ParseFloat(numericTextBoxButtonBorderWidth.Text);
-                scrollBar.ButtonOptions.Color1 = colorSelectorButtonColor1.Color;
-                scrollBar.ButtonOptions.Color2 = colorSelectorButtonColor2.Color;
-                scrollBar.ButtonOptions.GradientFill = (GradientFill)Enum.Parse(typeof(GradientFill), comboBoxButtonGradientFill.SelectedItem.ToString());
-                scrollBar.ButtonOptions.Height = (int)numericUpDownButtonHeight.Value;
-                pointStyleEditorButtonIcon.ApplyTo(scrollBar.ButtonOptions.Icon);
-                scrollBar.ButtonOptions.LinearGradientDirection = (Direction)Enum.Parse(typeof(Direction), comboBoxButtonGradientDirection.SelectedItem.ToString());
-                scrollBar.ButtonOptions.Style = (ScrollButtonStyle)Enum.Parse(typeof(ScrollButtonStyle), comboBoxButtonStyle.SelectedItem.ToString());
-
-                scrollBar.Enabled = checkBoxEnabled.Checked;
-                scrollBar.KeyControlEnabled = checkBoxKeyControlEnabled.Checked;
-                
-                lineStyleEditorKeyControlFocus.ApplyTo(scrollBar.KeyControlFocus);
-                
-                // The text boxes disallow a decimal separator, so ParseUlong gets whole numbers
-                // only.
-                scrollBar.LargeChange = FormEditor.ParseUlong(numericTextBoxLargeChange.Text);
-                scrollBar.SmallChange = FormEditor.ParseUlong(numericTextBoxSmallChange.Text);
-                scrollBar.Value = FormEditor.ParseUlong(numericTextBoxValue.Text);
-                scrollBar.Maximum = FormEditor.ParseUlong(numericTextBoxMaximum.Text);
-                scrollBar.Minimum = FormEditor.ParseUlong(numericTextBoxMinimum.Text);
-                scrollBar.MouseWheelChange = FormEditor.ParseUlong(numericTextBoxMouseWheelChange.Text);
-
-                scrollBar.RepeatIntervalMs = (int)numericUpDownRepeatIntervalms.Value;
-                scrollBar.Offset = new Point((int)numericUpDownAlignmentOffsetX.Value, (int)numericUpDownAlignmentOffsetY.Value);
-
-                scrollBar.ScrollBoxOptions.AutoSize = checkBoxScrollBoxAutosize.Checked;
-                scrollBar.ScrollBoxOptions.BorderColor = colorSelectorScrollBoxBorderColor.Color;
-                scrollBar.ScrollBoxOptions.BorderWidth = FormEditor.ParseFloat(numericTextBoxScrollBoxBorderWidth.Text);
-                scrollBar.ScrollBoxOptions.Color1 = colorSelectorScrollBoxColor1.Color;
-                scrollBar.ScrollBoxOptions.Color2 = colorSelectorScrollBoxColor2.Color;
-                scrollBar.ScrollBoxOptions.GradientFill = (GradientFill)Enum.Parse(typeof(GradientFill), comboBoxScrollBoxGradientFill.SelectedItem.ToString());
-                scrollBar.ScrollBoxOptions.Height = (int)numericUpDownScrollBoxHeight.Value;
-                scrollBar.ScrollBoxOptions.LinearGradientDirection = (Direction)Enum.Parse(typeof(Direction), comboBoxScrollBoxLinearGradientDirection.SelectedItem.ToString());
-                scrollBar.ScrollBoxOptions.Style = (ScrollButtonStyle)Enum.Parse(typeof(ScrollButtonStyle), comboBoxScrollBoxStyle.SelectedItem.ToString());
-
-                scrollBar.Visible = checkBoxVisible.Checked;
+                SaveTo(scrollBar);
 
                 // Refresh redraws the list rows, which show Minimum..Maximum and may have just
                 // changed.
                 m_scrollBarListManager.Refresh();
             }
+        }
+
+        private void SaveTo(ScrollBar scrollBar)
+        {
+            // Enum.Parse needs each combo box item's text to match an enum member name
+            // exactly. A combo box with no selection makes SelectedItem null, and ToString
+            // then throws.
+            scrollBar.Alignment = (ScrollBarAlignment)Enum.Parse(typeof(ScrollBarAlignment), comboBoxAlignment.SelectedItem.ToString());
+            fillEditorBackground.ApplyTo(scrollBar.BackgroundFill);
+            borderEditor.ApplyTo(scrollBar.Border);
+            scrollBar.ButtonOptions.AutoSize = checkBoxButtonAutosize.Checked;
+            scrollBar.ButtonOptions.BorderColor = colorSelectorButtonBorderColor.Color;
+            scrollBar.ButtonOptions.BorderWidth = FormEditor.ParseFloat(numericTextBoxButtonBorderWidth.Text);
+            scrollBar.ButtonOptions.Color1 = colorSelectorButtonColor1.Color;
+            scrollBar.ButtonOptions.Color2 = colorSelectorButtonColor2.Color;
+            scrollBar.ButtonOptions.GradientFill = (GradientFill)Enum.Parse(typeof(GradientFill), comboBoxButtonGradientFill.SelectedItem.ToString());
+            scrollBar.ButtonOptions.Height = (int)numericUpDownButtonHeight.Value;
+            pointStyleEditorButtonIcon.ApplyTo(scrollBar.ButtonOptions.Icon);
+            scrollBar.ButtonOptions.LinearGradientDirection = (Direction)Enum.Parse(typeof(Direction), comboBoxButtonGradientDirection.SelectedItem.ToString());
+            scrollBar.ButtonOptions.Style = (ScrollButtonStyle)Enum.Parse(typeof(ScrollButtonStyle), comboBoxButtonStyle.SelectedItem.ToString());
+
+            scrollBar.Enabled = checkBoxEnabled.Checked;
+            scrollBar.KeyControlEnabled = checkBoxKeyControlEnabled.Checked;
+                
+            lineStyleEditorKeyControlFocus.ApplyTo(scrollBar.KeyControlFocus);
+                
+            // The text boxes disallow a decimal separator, so ParseUlong gets whole numbers
+            // only.
+            scrollBar.LargeChange = FormEditor.ParseUlong(numericTextBoxLargeChange.Text);
+            scrollBar.SmallChange = FormEditor.ParseUlong(numericTextBoxSmallChange.Text);
+            scrollBar.Value = FormEditor.ParseUlong(numericTextBoxValue.Text);
+            scrollBar.Maximum = FormEditor.ParseUlong(numericTextBoxMaximum.Text);
+            scrollBar.Minimum = FormEditor.ParseUlong(numericTextBoxMinimum.Text);
+            scrollBar.MouseWheelChange = FormEditor.ParseUlong(numericTextBoxMouseWheelChange.Text);
+
+            scrollBar.RepeatIntervalMs = (int)numericUpDownRepeatIntervalms.Value;
+            scrollBar.Offset = new Point((int)numericUpDownAlignmentOffsetX.Value, (int)numericUpDownAlignmentOffsetY.Value);
+
+            scrollBar.ScrollBoxOptions.AutoSize = checkBoxScrollBoxAutosize.Checked;
+            scrollBar.ScrollBoxOptions.BorderColor = colorSelectorScrollBoxBorderColor.Color;
+            scrollBar.ScrollBoxOptions.BorderWidth = FormEditor.ParseFloat(numericTextBoxScrollBoxBorderWidth.Text);
+            scrollBar.ScrollBoxOptions.Color1 = colorSelectorScrollBoxColor1.Color;
+            scrollBar.ScrollBoxOptions.Color2 = colorSelectorScrollBoxColor2.Color;
+            scrollBar.ScrollBoxOptions.GradientFill = (GradientFill)Enum.Parse(typeof(GradientFill), comboBoxScrollBoxGradientFill.SelectedItem.ToString());
+            scrollBar.ScrollBoxOptions.Height = (int)numericUpDownScrollBoxHeight.Value;
+            scrollBar.ScrollBoxOptions.LinearGradientDirection = (Direction)Enum.Parse(typeof(Direction), comboBoxScrollBoxLinearGradientDirection.SelectedItem.ToString());
+            scrollBar.ScrollBoxOptions.Style = (ScrollButtonStyle)Enum.Parse(typeof(ScrollButtonStyle), comboBoxScrollBoxStyle.SelectedItem.ToString());
+
+            scrollBar.Visible = checkBoxVisible.Checked;
         }
 
         private ScrollBar GetSelectedScrollBar()
@@ -228,9 +242,9 @@ namespace Arction.LightningChartBasic.ChartEditor
 
         private void buttonRemove_Click(object sender, EventArgs e)
         {
-            // The count is read before removal, so the button stays disabled only when exactly two
-            // or fewer bars existed.
-            buttonAdd.Enabled = (2 < m_scrollBarListManager.Count);
+            // The count is read before removal, so the button is enabled when two or fewer bars
+            // existed.
+            buttonAdd.Enabled = (m_scrollBarListManager.Count <= 2);
 
             int index = m_scrollBarListManager.Position;
             if (0 <= index)
