@@ -325,9 +325,8 @@ namespace Arction.LightningChartBasic.ChartManager
                         // lists and is only rebound to axis i.
                         if (otherChart != sourceChart)
                         {
-                            // OwnerChart is set before the type-specific list move, and it is set
-                            // for every series type, including a Band that is later refused.
-                            series.OwnerChart = otherChart;
+                            // OwnerChart is set only when the series actually moves to the target
+                            // chart's list.
 
                             #region Remove from old list and add to the new one
                             // The order of the checks matters if one of these series types derives
@@ -342,6 +341,7 @@ namespace Arction.LightningChartBasic.ChartManager
                                 if (!otherChart.m_listFreeformPointLineSeries.Contains(ps))
                                 {
                                     otherChart.m_listFreeformPointLineSeries.Add(ps);
+                                    series.OwnerChart = otherChart;
                                     sourceChart.m_listFreeformPointLineSeries.Remove(ps);
                                 }
                             }
@@ -352,6 +352,7 @@ namespace Arction.LightningChartBasic.ChartManager
                                     if (!otherChart.m_listPointLineSeries.Contains(ps))
                                     {
                                         otherChart.m_listPointLineSeries.Add(ps);
+                                        series.OwnerChart = otherChart;
                                         sourceChart.m_listPointLineSeries.Remove(ps);
                                     }
                                 }
@@ -362,6 +363,7 @@ namespace Arction.LightningChartBasic.ChartManager
                                         if (!otherChart.m_listSampleDataSeries.Contains(ps))
                                         {
                                             otherChart.m_listSampleDataSeries.Add(ps);
+                                            series.OwnerChart = otherChart;
                                             sourceChart.m_listSampleDataSeries.Remove(ps);
                                         }
                                     }
@@ -372,6 +374,7 @@ namespace Arction.LightningChartBasic.ChartManager
                                             if (!otherChart.m_listConstantLineSeries.Contains(ps))
                                             {
                                                 otherChart.m_listConstantLineSeries.Add(ps);
+                                                series.OwnerChart = otherChart;
                                                 sourceChart.m_listConstantLineSeries.Remove(ps);
                                             }
                                         }
@@ -382,6 +385,7 @@ namespace Arction.LightningChartBasic.ChartManager
                                                 if (!otherChart.m_listBarSeries.Contains(ps))
                                                 {
                                                     otherChart.m_listBarSeries.Add(ps);
+                                                    series.OwnerChart = otherChart;
                                                     sourceChart.m_listBarSeries.Remove(ps);
                                                 }
                                             }
@@ -401,6 +405,7 @@ namespace Arction.LightningChartBasic.ChartManager
                                                         {
                                                             otherChart.m_listBands.Add(ps);
                                                             sourceChart.m_listBands.Remove(ps);
+                                                            series.OwnerChart = otherChart;
 
                                                             bMove = true;
                                                         }
