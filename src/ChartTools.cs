@@ -79,7 +79,8 @@ namespace Arction.LightningChartBasic {
 			// The manifest name is the assembly's simple name, a dot, then resourceName. A missing
 			// resource returns null.
 			string assemblyName = resourceAssembly.GetName().Name + "." + resourceName;
-			using (System. IO.Stream stream = resourceAssembly.GetManifestResourceStream(assemblyName))
+			// The stream stays open because the image reads from it for its whole life.
+			System. IO.Stream stream = resourceAssembly.GetManifestResourceStream(assemblyName);
 
 				if(stream != null) return Image.FromStream(stream); 
 			return null;
@@ -208,6 +209,9 @@ namespace Arction.LightningChartBasic {
 				// Counts digits from the first "ffff" to the last 'f' anywhere in the format.
 				int decimalCount = lastIndex - formatIndex  + 1;
 				string mainTimeFormat = timeFormat.Substring(0, formatIndex);
+				// A fraction that rounds up to a whole second is carried into the seconds.
+				if((timeValueS % 1).ToString("0." + new string('0', decimalCount))[0] == '1')
+					timeValueS = Math.Ceiling(timeValueS);
 				int wholeSeconds = (int)timeValueS;
 				TimeSpan span = TimeSpan.FromSeconds(wholeSeconds);
 				// The time is shown as an offset from DateTime.MinValue, so values of a day or
@@ -238,7 +242,9 @@ namespace Arction.LightningChartBasic {
 		/// <returns>Value rounded to nearest interval point.</returns>
 		public static double RoundToNearestInterval(double value, double interval)
 		{
-			double lower = value - (value % interval);
+			double remainder = value % interval;
+			if(remainder * interval < 0) remainder += interval;
+			double lower = value - remainder;
 			double upper = lower + interval;
 			// Ties go to upper. Example: value 7 and interval 5 give lower 5 and upper 10, so the
 			// result is 5; value 7.5 gives 10.
@@ -327,6 +333,8 @@ namespace Arction.LightningChartBasic {
 					float a1slope_m = (a2.Y-a1.Y) / (a2.X-a1.X);
 					//Line b slope
 					float b1slope_m = (b2.Y-b1.Y) / (b2.X-b1.X);
+					//Parallel lines: no intersection
+					if(a1slope_m == b1slope_m) return false;
 						// Comes from setting both line equations equal: ma(x-a1.X)+a1.Y =
 						// mb(x-b1.X)+b1.Y. Example: a (0,0)-(2,2) and b (0,2)-(2,0) have slopes 1
 						// and -1, so x = (2+0)/2 = 1 and y = 1.
