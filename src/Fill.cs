@@ -195,10 +195,10 @@ namespace Arction.LightningChartBasic
 		{
 			// Owners are not serialized, so the child links back to this fill are restored after
 			// loading.
-			if (m_smokeEffect.m_owner == null)
+			if (m_smokeEffect != null && m_smokeEffect.m_owner == null)
 				m_smokeEffect.m_owner = this;
 
-			if (m_bitmapFill.m_owner == null)
+			if (m_bitmapFill != null && m_bitmapFill.m_owner == null)
 				m_bitmapFill.m_owner = this;
 		}
 	}
