@@ -405,8 +405,8 @@ namespace Arction.LightningChartBasic
 				if(cursor.m_owner == null) cursor.m_owner = this;
 
 			int iTimerChartEventMarkersCount = m_listChartEventMarkers.Count;
-			// Marker owners are set only when the count grows above the last recorded count.
-			if(iTimerChartEventMarkersCount > m_iTimerChartEventMarkersPreviousCount)
+			// Marker owners are set only when the count differs from the last recorded count.
+			if(iTimerChartEventMarkersCount != m_iTimerChartEventMarkersPreviousCount)
 			{
 				foreach(ChartEventMarker chartEventMarker in m_listChartEventMarkers)
 				{
