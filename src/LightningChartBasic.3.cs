@@ -59,8 +59,8 @@ namespace Arction.LightningChartBasic
 				iLegendBoxHorPadding += 19;
 			}
 
-			// Starts at Int32.MinValue so the first measured width always replaces it.
-			int iTextMaxWidth = Int32.MinValue;
+			// Starts at 0 so a legend with no visible titles still gets a sane column width.
+			int iTextMaxWidth = 0;
 			int iShortLineMaxWidth = Int32.MinValue;
 			int iTotalItemCount = 0;
 
@@ -89,7 +89,7 @@ namespace Arction.LightningChartBasic
 
 						Rectangle rect = m_rd.MeasureString(seriesBase.m_title.m_strTitleText, m_legendBox.m_fontItem);
 
-						if(rect.Width+iLegendBoxHorPadding>iTextMaxWidth)iTextMaxWidth = rect.Width+iLegendBoxHorPadding;
+						if(rect.Width>iTextMaxWidth)iTextMaxWidth = rect.Width;
 					}
 				}
 				// Each series type contributes at most one heading: the loop stops at the first
