@@ -569,10 +569,9 @@ namespace Arction.LightningChartBasic
 				int h = label.m_size.Height;
 
 
-				Rectangle rectClip_old = Rectangle.Empty;
+				Rectangle rectClip_old = m_rd.GetClipRect();
 				if (label.m_bLimitInsideGraphMargins)
 				{
-					rectClip_old = m_rd.GetClipRect();
 					m_rd.SetClipRect(m_drawRoundGraphRect);
 				}
 
