@@ -43,7 +43,7 @@ namespace Arction.LightningChartBasic
 				if(axisY == null) continue;
 				// In the grid pass an axis with a hidden major grid is skipped entirely, minor
 				// grid included.
-				if(drawGrid && !axisY.m_majorGrid.m_bVisible) continue;
+				if(drawGrid && !axisY.m_majorGrid.m_bVisible) { segmentTop += gsdi.SegmentShift; continue; }
 				
 				string labelsFormat = axisY.LabelsFormat;
 				int iMajorTickLength = axisY.m_majorTickStyle.m_iLineLength;
