@@ -466,6 +466,16 @@ namespace Arction.LightningChartBasic
                     iGroupIndex++;
                 }
 
+                // Label texts in the same order as the bar rectangles of each series.
+                Dictionary<BarSeries, List<string>> dictBarLabelTexts = new Dictionary<BarSeries, List<string>>();
+                foreach (BarSeries series in listBarSeriesActuals)
+                    dictBarLabelTexts[series] = new List<string>();
+                foreach (BarGroupData bgd in listBarGroupData)
+                {
+                    for (int i = 0; i < bgd.m_listBarSeries.Count; ++i)
+                        dictBarLabelTexts[bgd.m_listBarSeries[i]].Add(bgd.m_listValues[i].Text);
+                }
+
                 // Cleared first so an axis with no bars keeps no group from an earlier draw. In
                 // X-value grouping, first and last are the lowest and highest X.
                 yAxis.m_barGroupDataFirst = null;
@@ -591,10 +601,11 @@ namespace Arction.LightningChartBasic
                     }
 
                     //Bar Titles
+                    List<string> listLabelTexts = dictBarLabelTexts[barSeries];
                     for (int i = 0; i < iDrawRectsCountCurrent; ++i)
                     {
                         RectangleF rectBar = barSeries.m_listBarRects[i];
-                        if (barSeries.m_labelStyle.m_bVisible && barSeries.m_aValues[i].Text.Length > 0)
+                        if (barSeries.m_labelStyle.m_bVisible && listLabelTexts[i].Length > 0)
                         {
                             Alignment alignHoriz = Alignment.Center;
                             Alignment alignVert = Alignment.Center;
@@ -724,8 +735,8 @@ namespace Arction.LightningChartBasic
                                 m_rd.SetClipRect(m_drawRoundGraphRect);
 
                             // Measured for every label because the text differs from bar to bar.
-                            barSeries.m_labelStyle.m_rectTextMeasured = m_rd.MeasureString(barSeries.m_aValues[i].Text, barSeries.m_labelStyle.m_font);
-                            BatchTextDrawItem btdi = new BatchTextDrawItem(barSeries.m_aValues[i].Text, new PointInt(iStringX, iStringY), barSeries.m_labelStyle.m_font, Color.Black, alignHoriz, alignVert, barSeries.m_labelStyle.m_dAngle, ref barSeries.m_labelStyle.m_rectTextMeasured);
+                            barSeries.m_labelStyle.m_rectTextMeasured = m_rd.MeasureString(listLabelTexts[i], barSeries.m_labelStyle.m_font);
+                            BatchTextDrawItem btdi = new BatchTextDrawItem(listLabelTexts[i], new PointInt(iStringX, iStringY), barSeries.m_labelStyle.m_font, Color.Black, alignHoriz, alignVert, barSeries.m_labelStyle.m_dAngle, ref barSeries.m_labelStyle.m_rectTextMeasured);
 
                             PointInt ptCenter = m_rd.CalcCenterPointOfBatchTextDrawItem(btdi);
                             // The label background is limited to the graph margins only when the
@@ -737,11 +748,11 @@ namespace Arction.LightningChartBasic
                             {
                                 if (barSeries.m_labelStyle.m_shadow.m_bVisible)   //Shadow
                                 {
-                                    m_rd.DrawRotatedString(barSeries.m_aValues[i].Text, new PointInt(iStringX + barSeries.m_labelStyle.m_shadow.m_offset.X, iStringY + barSeries.m_labelStyle.m_shadow.m_offset.Y), barSeries.m_labelStyle.m_font, barSeries.m_labelStyle.m_shadow.m_color, alignHoriz, alignVert, barSeries.m_labelStyle.m_dAngle, ref barSeries.m_labelStyle.m_rectTextMeasured);
+                                    m_rd.DrawRotatedString(listLabelTexts[i], new PointInt(iStringX + barSeries.m_labelStyle.m_shadow.m_offset.X, iStringY + barSeries.m_labelStyle.m_shadow.m_offset.Y), barSeries.m_labelStyle.m_font, barSeries.m_labelStyle.m_shadow.m_color, alignHoriz, alignVert, barSeries.m_labelStyle.m_dAngle, ref barSeries.m_labelStyle.m_rectTextMeasured);
                                 }
                             }
 
-                            m_rd.DrawRotatedString(barSeries.m_aValues[i].Text, new PointInt(iStringX, iStringY), barSeries.m_labelStyle.m_font, barSeries.m_labelStyle.m_color, alignHoriz, alignVert, barSeries.m_labelStyle.m_dAngle, ref barSeries.m_labelStyle.m_rectTextMeasured);
+                            m_rd.DrawRotatedString(listLabelTexts[i], new PointInt(iStringX, iStringY), barSeries.m_labelStyle.m_font, barSeries.m_labelStyle.m_color, alignHoriz, alignVert, barSeries.m_labelStyle.m_dAngle, ref barSeries.m_labelStyle.m_rectTextMeasured);
 
                             if (bDrawOnSegment)
                             {
