@@ -38,7 +38,7 @@ namespace Arction.LightningChartBasic
                 {
                     float fValueCoord = XValueToCoord(cursor.m_dXValue, xAxisMin, xAxisMax);
                     // A cursor left or right of the graph area skips the series tracking. It also
-                    // leaves m_rectVerticalLine unchanged.
+                    // gets an empty m_rectVerticalLine, so its line is not drawn.
                     if (fValueCoord < m_iGraphMarginLeft || fValueCoord > (m_iClientSizeW - m_iGraphMarginRight))
                     {
                         bCursorIsOutsideAxisMinMax = true;
@@ -138,6 +138,8 @@ namespace Arction.LightningChartBasic
                     // gives 98.5 to 101.5.
                     if (!bCursorIsOutsideAxisMinMax)
                         cursor.m_rectVerticalLine = new RectangleF(fValueCoord - cursor.m_fWidth / 2, iPixelTop, cursor.m_fWidth, iPixelHeight);
+                    else
+                        cursor.m_rectVerticalLine = RectangleF.Empty;
 
                     
 
@@ -152,7 +154,7 @@ namespace Arction.LightningChartBasic
 
                     //-------------
                     // Draw it
-                    if (cursor.m_bMouseIsOver || cursor.m_bDragging)
+                    if (!bCursorIsOutsideAxisMinMax && (cursor.m_bMouseIsOver || cursor.m_bDragging))
                     {
                         // Draw mouse over mode
 
