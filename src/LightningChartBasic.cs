@@ -277,7 +277,9 @@ namespace Arction.LightningChartBasic
                 // again.
                 if (flashStream != null)
                 {
-                    Image img = Image.FromStream(flashStream);
+                    Image img;
+                    using (Image imgFromStream = Image.FromStream(flashStream))
+                    { img = new Bitmap(imgFromStream); }
                     m_flashEffect = new FlashEffect(m_effectStopWatch.ElapsedMilliseconds,
                         img);
                     // The count rises only when an effect was actually created.
