@@ -179,9 +179,9 @@ namespace Arction.LightningChartBasic
 				// Raise changed event and invalidate chart.
 				if(bChanged)
 				{
-					// m_owner must be non-null here, unlike in ChildPropertyChanged, which checks
+					// With no owner the event is skipped, as in ChildPropertyChanged, which checks
 					// for null.
-					m_owner.RaiseEvent(PositionChanged, this, m_dXValue);
+					if(m_owner != null) m_owner.RaiseEvent(PositionChanged, this, m_dXValue);
 					ChildPropertyChanged(this, this, 0, "");
 				}
 			}
