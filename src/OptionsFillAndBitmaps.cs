@@ -121,7 +121,7 @@ namespace Arction.LightningChartBasic
 				m_image = value;
                 // Images in other pixel formats are replaced by a 32bpp ARGB copy. The caller's
                 // original image is then not kept.
-                if (m_image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format32bppArgb)
+                if (m_image != null && m_image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format32bppArgb)
                     m_image = ChartTools.ConvertImageToFormat32bppArgb(m_image);
 
 				// The texture is disposed here but the reference is not cleared, so code using
@@ -129,8 +129,8 @@ namespace Arction.LightningChartBasic
 				if(m_texture != null)
 					m_texture.Dispose();
 
-				m_iImageWidth = m_image.Width;
-				m_iImageHeight = m_image.Height;
+				m_iImageWidth = m_image != null ? m_image.Width : 0;
+				m_iImageHeight = m_image != null ? m_image.Height : 0;
 
 				ChildPropertyChanged(this, this, 0, "");
 			}
