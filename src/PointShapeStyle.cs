@@ -371,8 +371,8 @@ namespace Arction.LightningChartBasic
                 m_bitmapImage = value;
 
                 // Images are stored as 32bpp ARGB, so an image in another format is replaced here
-                // by a converted one. A null value throws at this line.
-                if (m_bitmapImage.PixelFormat != System.Drawing.Imaging.PixelFormat.Format32bppArgb)
+                // by a converted one. A null value clears the image.
+                if (m_bitmapImage != null && m_bitmapImage.PixelFormat != System.Drawing.Imaging.PixelFormat.Format32bppArgb)
                     m_bitmapImage = ChartTools.ConvertImageToFormat32bppArgb(m_bitmapImage);
 
                 // The existing texture is disposed so it is not drawn from the old image. The
@@ -380,14 +380,14 @@ namespace Arction.LightningChartBasic
                 if (m_texture != null)
                     m_texture.Dispose();
 
-                m_iBitmapImageWidth = m_bitmapImage.Width;
-                m_iBitmapImageHeight = m_bitmapImage.Height;
+                m_iBitmapImageWidth = m_bitmapImage != null ? m_bitmapImage.Width : 0;
+                m_iBitmapImageHeight = m_bitmapImage != null ? m_bitmapImage.Height : 0;
 
                 // Width and Height follow the image only when the shape is already Bitmap;
                 // otherwise they stay as they are until Shape or UseImageSize is set.
                 if (m_enumShape == Shape.Bitmap && m_bUseImageSize)
                 {
-                    this.m_fHeight = m_bitmapImage.Height;
+                    this.m_fHeight = m_iBitmapImageHeight;
                     this.m_fWidth = m_iBitmapImageWidth;
                 }
 
