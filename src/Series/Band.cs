@@ -69,7 +69,9 @@ namespace Arction.LightningChartBasic.Series
 		/// <summary>
 		/// Raised from MouseStateChanged only while the mouse is over the band.
 		/// </summary>
+		[NonSerialized]
 		private MouseEventHandler m_eventHandlerMouseDown = null;
+		[NonSerialized]
 		private MouseEventHandler m_eventHandlerMouseUp = null;
 
 		/// <summary>
