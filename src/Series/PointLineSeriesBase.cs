@@ -126,6 +126,7 @@ namespace Arction.LightningChartBasic.Series
 			foreach( SeriesEventMarker marker in m_listSeriesEventMarkers )
 				marker.m_owner = this;
 			m_lineStyle.m_owner							= this;
+			m_pointStyle.m_owner						= this;
 			if( m_ddLineList0 == null )
 				m_ddLineList0 = new List<Arction.LightningChartBasic.SlimDx.DrawDataSlimDX>();
 			if( m_ddLineList1 == null )
