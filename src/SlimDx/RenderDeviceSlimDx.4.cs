@@ -35,11 +35,11 @@ namespace Arction.LightningChartBasic.SlimDx
                 vTriangleTemplate[t] = Vector2.TransformCoordinate(vTriangleTemplate[t], mat);
             }
 
-            // This branch runs for Linear fill, for Radial fill, or when both colours are equal.
+            // This branch runs for Linear fill, for Solid fill, or when both colours are equal.
             // Each point becomes one three-vertex triangle. Any other fill with two different
             // colours goes to the fan branch below.
             if (pointShapeStyle.m_enumGradientFill == GradientFill.Linear ||
-                pointShapeStyle.m_enumGradientFill == GradientFill.Radial ||
+                pointShapeStyle.m_enumGradientFill == GradientFill.Solid ||
                 pointShapeStyle.m_color1 == pointShapeStyle.m_color2)
             {
                 int color1Rgb = pointShapeStyle.m_color1.ToArgb();
@@ -183,10 +183,10 @@ namespace Arction.LightningChartBasic.SlimDx
                 v[j] = Vector2.TransformCoordinate(v[j], mat);
             }
 
-            // As in the triangle marker, Linear, Radial or equal colours give two triangles per
+            // As in the triangle marker, Linear, Solid or equal colours give two triangles per
             // point. Other fills with differing colours use the centre fan.
             if (pointShapeStyle.m_enumGradientFill == GradientFill.Linear ||
-                pointShapeStyle.m_enumGradientFill == GradientFill.Radial ||
+                pointShapeStyle.m_enumGradientFill == GradientFill.Solid ||
                 pointShapeStyle.m_color1 == pointShapeStyle.m_color2)
             {
                 // p1 colours corner v3, p5 colours v0, p2 colours v2 (which both triangles share),
