@@ -624,7 +624,7 @@ namespace Arction.LightningChartBasic.SlimDx
                                 // Vertices are read as independent pairs, each pair being one
                                 // segment. For example, 6 vertices give 3 separate segments, so no
                                 // line joins the end of one pair to the start of the next.
-                                for (int i = 0; i < iLen; i += 2)
+                                for (int i = 0; i + 1 < iLen; i += 2)
                                 {
                                     drawLine[0] = dd.DxLineVertices[i];
                                     drawLine[1] = dd.DxLineVertices[i + 1];
