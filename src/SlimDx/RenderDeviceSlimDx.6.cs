@@ -155,7 +155,7 @@ namespace Arction.LightningChartBasic.SlimDx
                     m_pp.BackBufferHeight,
                     m_pp.BackBufferFormat,
                     MultisampleType.None,
-                    m_pp.MultisampleQuality,
+                    0,
                     false);
 
             m_dxDevice.SetRenderTarget(0, SurfaceText);
@@ -279,11 +279,13 @@ namespace Arction.LightningChartBasic.SlimDx
             SurfaceMain.Dispose();
             SurfaceText.Dispose();
 
-            return SlimDX.Direct3D9.Texture.FromStream(
+            SlimDX.Direct3D9.Texture texture = SlimDX.Direct3D9.Texture.FromStream(
                 m_dxDevice, s, m_pp.BackBufferWidth, m_pp.BackBufferHeight, 1, SlimDX.Direct3D9.Usage.None,
                 SlimDX.Direct3D9.Format.A8R8G8B8,
                 SlimDX.Direct3D9.Pool.Managed, SlimDX.Direct3D9.Filter.None, SlimDX.Direct3D9.Filter.None,
                 Color.Transparent.ToArgb());
+            s.Dispose();
+            return texture;
 
         }
 
