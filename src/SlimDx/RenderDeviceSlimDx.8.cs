@@ -74,6 +74,7 @@ namespace Arction.LightningChartBasic.SlimDx
             // segment is drawn with the last known direction instead of an undefined angle.
             float fAngle=0, fAnglePrev=0;
             bool bLastLine = false;
+            bool bPointSkipped = false;
             float dx, dy;
 
             //iterate
@@ -87,20 +88,21 @@ namespace Arction.LightningChartBasic.SlimDx
                 //remove duplicate points
                 if (i == 0)
                 {
-                    ptDuplicateTest = polyLinePoints[0];
+                    ptDuplicateTest = polyLinePoints[1];
                 }
                 else
                 {
                     // Only exact repeats of the last kept point are skipped here; the thin variant
                     // below uses a one-pixel tolerance instead.
-                    if (polyLinePoints[i].X == ptDuplicateTest.X && polyLinePoints[i].Y == ptDuplicateTest.Y)
+                    if (polyLinePoints[i + 1].X == ptDuplicateTest.X && polyLinePoints[i + 1].Y == ptDuplicateTest.Y)
                     //remove duplicates
                     {
+                        bPointSkipped = true;
                         continue;
                     }
                     else
                     {
-                        ptDuplicateTest = polyLinePoints[i];
+                        ptDuplicateTest = polyLinePoints[i + 1];
                     }
                 }
 
@@ -108,12 +110,14 @@ namespace Arction.LightningChartBasic.SlimDx
                 // for it.
                 bLastLine = (i == iLineNum - 1);
 
-                // Only the first segment computes its own end points; every later one reuses the
+                // The first segment, and a segment following a skipped point, computes its own end
+                // points starting from the end of the last drawn segment; every other one reuses the
                 // C/D points from the previous pass. This relies on segment i + 1 having been
                 // prepared while segment i was handled.
-                if (i == 0)
+                if (i == 0 || bPointSkipped)
                 {
-                    ptA = polyLinePoints[i];
+                    bPointSkipped = false;
+                    ptA = (i == 0) ? polyLinePoints[i] : ptB;
                     ptB = polyLinePoints[i + 1];
                     if (ptA.X != ptB.X || ptA.Y != ptB.Y)
                     {
@@ -280,6 +284,7 @@ namespace Arction.LightningChartBasic.SlimDx
             float fAngle = 0, fAnglePrev = 0;
             float fThicknessRadiusPixels = lineStyle.m_fWidth / 2; //lineStyle.m_fWidth is diameter
             bool bLastLine = false;
+            bool bPointSkipped = false;
             float dx, dy;
 
             //iterate
@@ -296,27 +301,29 @@ namespace Arction.LightningChartBasic.SlimDx
                 //remove duplicate points
                 if (i == 0)
                 {
-                    ptDuplicateTest = polyLinePoints[0];
+                    ptDuplicateTest = polyLinePoints[1];
                 }
                 else
                 {
-                    if(polyLinePoints[i].X>=ptDuplicateTest.X-fDuplicateLimit && polyLinePoints[i].X<=ptDuplicateTest.X+fDuplicateLimit &&
-                        polyLinePoints[i].Y>=ptDuplicateTest.Y-fDuplicateLimit && polyLinePoints[i].Y<=ptDuplicateTest.Y+fDuplicateLimit)
+                    if(polyLinePoints[i + 1].X>=ptDuplicateTest.X-fDuplicateLimit && polyLinePoints[i + 1].X<=ptDuplicateTest.X+fDuplicateLimit &&
+                        polyLinePoints[i + 1].Y>=ptDuplicateTest.Y-fDuplicateLimit && polyLinePoints[i + 1].Y<=ptDuplicateTest.Y+fDuplicateLimit)
                         //remove duplicates
                         {
+                            bPointSkipped = true;
                             continue;
                         }
                         else
                         {
-                            ptDuplicateTest = polyLinePoints[i];
+                            ptDuplicateTest = polyLinePoints[i + 1];
                         }
                 }
 
                 bLastLine = (i == iLineNum - 1);
 
-                if (i == 0)
+                if (i == 0 || bPointSkipped)
                 {
-                    ptA = polyLinePoints[i];
+                    bPointSkipped = false;
+                    ptA = (i == 0) ? polyLinePoints[i] : ptB;
                     ptB = polyLinePoints[i + 1];
                     if (ptA.X != ptB.X || ptA.Y != ptB.Y)
                     {
@@ -364,15 +371,13 @@ namespace Arction.LightningChartBasic.SlimDx
                     ptC = ptB;
                     ptD = polyLinePoints[i + 2];
 
-                    // A zero-length next segment skips this segment's triangles entirely, and the
-                    // C/D points are left as they were for the next pass.
-                    if (ptC.X == ptD.X && ptC.Y == ptD.Y)
+                    // fAnglePrev is recalculated only for a non-zero-length next segment;
+                    // otherwise the previous direction is kept.
+                    if (ptC.X != ptD.X || ptC.Y != ptD.Y)
                     {
-                        continue;
+                        //2 points on next line
+                        fAnglePrev = ChartTools.CalcAngleOfLineVectorFloat(ptC, ptD);
                     }
-
-                    //2 points on next line
-                    fAnglePrev = ChartTools.CalcAngleOfLineVectorFloat(ptC, ptD);
 
                     //plus minus 90 degrees to line angle
                     dx = fThicknessRadiusPixels * (float)Math.Cos(fAnglePrev - (float)Math.PI / 2);
@@ -483,6 +488,7 @@ namespace Arction.LightningChartBasic.SlimDx
 
         /// <summary>
         /// Stores draw data to video memory. Returns the given vertex buffer, or a new one if it was null or too small.
+        /// Returns null when no buffer was given and there are no vertices to store.
         /// </summary>
         public VertexBuffer StoreVertexBufferDataFromVertices(VertexBuffer vertexBuffer, DrawDataSlimDX drawData, bool isDynamic)
         {
@@ -537,6 +543,8 @@ namespace Arction.LightningChartBasic.SlimDx
                 else
                     vb = new VertexBuffer(this.m_dxDevice, iByteSize, Usage.WriteOnly, vf, Pool.Managed);
             }
+
+            if (vb == null) return null;
 
             //store length of vertices to tag
             vb.Tag = 0;
