@@ -211,9 +211,10 @@ namespace Arction.LightningChartBasic.SlimDx
                 catch (SlimDX.Direct3D9.Direct3D9Exception exd)
                 {
 
-                    // If the fallback also fails, only a message box is shown and m_dxDevice stays
-                    // null, so the render state calls that follow throw.
+                    // If the fallback also fails, a message box is shown, m_dxDevice stays null
+                    // and the rest of the device setup is skipped.
                     MessageBox.Show(String.Format("Failed to create DirectX render device.\nGPU supports Hardware vertex processing: {0},\nIs pure device : {1}\nAnti-alias level: 0 \n\n{2}", m_bHardwareVertexProcessing, m_bIsPureDevice, exd.Message));
+                    return;
                 }
             }
 
