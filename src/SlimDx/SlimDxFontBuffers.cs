@@ -29,8 +29,8 @@ namespace Arction.LightningChartBasic.SlimDx
         /// </summary>
         internal void DisposeAll()
         {
-            // The values are copied to a list. Setting an entry to null affects only this copy,
-            // and the dictionary keeps its entries.
+            // The values are copied to a list. Setting an entry to null affects only this copy;
+            // the dictionary is emptied after the loop.
             List<SlimDX.Direct3D9.Font> list = m_dictFonts.Values.ToList();
             int n = list.Count;
             for (int i = 0; i < n; i++)
@@ -42,6 +42,7 @@ namespace Arction.LightningChartBasic.SlimDx
                     list[i] = null;
                 }
             }
+            m_dictFonts.Clear();
         }
     }
 }
