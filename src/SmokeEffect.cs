@@ -382,11 +382,14 @@ namespace Arction.LightningChartBasic
                 if (value < 0) value = 0;
                 if (value > 1) value = 1;
 
-                m_fDensity = value;
-                // No 5000 minimum is applied here, unlike on the first update, and the count is
-                // based on the last bounds seen.
-                m_iParticleCount = (int)((float)m_fHeight * (float)m_fWidth * (0.1f + m_fDensity) / 5);
-                this.InitParticles();
+                lock (this.m_lockParticles)
+                {
+                    m_fDensity = value;
+                    // No 5000 minimum is applied here, unlike on the first update, and the count is
+                    // based on the last bounds seen.
+                    m_iParticleCount = (int)((float)m_fHeight * (float)m_fWidth * (0.1f + m_fDensity) / 5);
+                    this.InitParticles();
+                }
                 this.ChildPropertyChanged(this, this, (UInt32)DataChangedFlags.DataChanged, "");
             }
         }
