@@ -100,11 +100,10 @@ namespace Arction.LightningChartBasic
                 get { return m_enumTriggerSeriesType; }
                 set
                 {
-                    // The index is read under the old type, then looked up again in the list for
-                    // the new type. It throws if the index is out of range there.
-                    int index = this.TriggerLineSeriesIndex;
                     m_enumTriggerSeriesType = value;
-                    this.TriggerLineSeriesIndex = index;
+                    // Assigning the index to itself looks it up again in the list for the new
+                    // type. It throws if the index is out of range there, and it triggers again.
+                    this.TriggerLineSeriesIndex = this.TriggerLineSeriesIndex;
                 }
             }
 
@@ -124,7 +123,7 @@ namespace Arction.LightningChartBasic
                     {
                         if (m_triggerSeries != null)
                         {
-                            if (m_enumTriggerSeriesType == TriggeringSeriesType.PointLineSeries)
+                            if (m_triggerSeries is PointLineSeries)
                                 return m_XAxis.m_owner.m_listPointLineSeries.IndexOf((PointLineSeries)m_triggerSeries);
 
                             return m_XAxis.m_owner.m_listSampleDataSeries.IndexOf((SampleDataSeries)m_triggerSeries);
