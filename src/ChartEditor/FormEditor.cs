@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 
 using Arction.LightningChartBasic;
 using Arction.LightningChartBasic.Axes;
@@ -462,7 +463,7 @@ namespace Arction.LightningChartBasic.ChartEditor
         {
             ulong val = 0;
             // Negative numbers and values above ulong.MaxValue fail to parse and give 0.
-            ulong.TryParse(str, out val);
+            ulong.TryParse(str, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out val);
 
             return val;
         }
