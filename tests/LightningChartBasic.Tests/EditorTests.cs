@@ -172,5 +172,38 @@ namespace Arction.LightningChartBasic.Tests
 				Assert.Equal(0, chart.BarSeries[1].AssignYAxisIndex);
 			});
 		}
+
+		[Theory]
+		[InlineData("bandsEditor", "listBoxBands", "numericTextBoxValueEnd")]
+		[InlineData("constantLinesEditor", "listBoxConstantLines", "numericTextBoxValue")]
+		[InlineData("scrollBarEditor", "listBoxScrollBars", "numericTextBoxMaximum")]
+		public void ListEditorKeepsTheEditsOfTheItemLeftForAnother(string page, string listBox, string textBox)
+		{
+			Ui.WithChart(chart =>
+			{
+				for (int i = 0; i < 2; i++)
+				{
+					chart.Bands.Add(new Band(chart, chart.YAxes[0]));
+					chart.ConstantLines.Add(new ConstantLine(chart, chart.YAxes[0]));
+					chart.ScrollBars.Add(new ScrollBar(chart));
+				}
+				chart.ScrollBars[1].Offset = new Point(-5, 0);
+
+				InEditor(chart, editor =>
+				{
+					Control pageEditor = Get<Control>(editor, page);
+					ListBox list = Get<ListBox>(pageEditor, listBox);
+					Get<NumericTextBox>(pageEditor, textBox).Text = "1" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator + "000";
+					list.SelectedIndex = 1;
+					Application.DoEvents();
+					Click(editor, "buttonApply");
+					Click(pageEditor, "buttonRemove");
+					Assert.True(Get<Button>(pageEditor, "buttonAdd").Enabled);
+				});
+
+				Assert.Equal(1000, page == "bandsEditor" ? chart.Bands[0].ValueEnd
+					: page == "constantLinesEditor" ? chart.ConstantLines[0].Value : chart.ScrollBars[0].Maximum);
+			});
+		}
 	}
 }
