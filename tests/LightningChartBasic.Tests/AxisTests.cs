@@ -63,6 +63,30 @@ namespace Arction.LightningChartBasic.Tests
 		}
 
 		[Theory]
+		[InlineData(true, 5)]
+		[InlineData(false, 0)]
+		public void RaisingXMinimumDropsOlderPointsWhenAsked(bool dropOld, double firstX)
+		{
+			Ui.WithChart(chart =>
+			{
+				chart.DropOldSeriesData = dropOld;
+				chart.XAxis.SetRange(0, 10);
+				PointLineSeries series = AddLine(chart, chart.YAxes[0], 0, 1, 3, 2, 5, 3, 8, 4);
+				chart.XAxis.Minimum = 4;
+				Assert.Equal(firstX, series.Points[0].X);
+			});
+		}
+
+		[Fact]
+		public void TimeLabelsCarryARoundedUpFractionAndSnapBracketsNegativeValues()
+		{
+			Assert.Equal("01:00.0000", ChartTools.TimeString("mm:ss.ffff", 59.99996));
+			Assert.Equal("00:59.5000", ChartTools.TimeString("mm:ss.ffff", 59.5));
+			Assert.Equal(-10, ChartTools.RoundToNearestInterval(-8, 5));
+			Assert.Equal(-5, ChartTools.RoundToNearestInterval(-7, 5));
+		}
+
+		[Theory]
 		[InlineData(10, 0, 10)]
 		[InlineData(19, 12, 22)]
 		public void SteppingMovesByWholeIntervalsOnlyPastMaximum(double newestX, double min, double max)

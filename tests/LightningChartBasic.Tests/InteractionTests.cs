@@ -398,6 +398,12 @@ namespace Arction.LightningChartBasic.Tests
 				Assert.False(a.m_rectLegendCheckBox.IntersectsWith(b.m_rectLegendCheckBox));
 				Assert.True(hidden.m_rectLegendCheckBox.IsEmpty);
 
+				chart.LegendBox.Layout = LegendBoxLayout.Vertical;
+				chart.Refresh();
+				Assert.Equal(box.Width - 10, 2 * (chart.LegendBox.m_borderRect.Width - 10));
+				chart.LegendBox.Layout = LegendBoxLayout.Horizontal;
+				chart.Refresh();
+
 				Point pb = Center(b.m_rectLegendCheckBox);
 				Click(chart, pb);
 				Assert.False(b.Visible);
