@@ -310,7 +310,7 @@ namespace Arction.LightningChartBasic.Series
 				{
 					// The handler receives both values after the change, so the other value is
 					// included unchanged.
-					m_owner.RaiseEvent(m_eventHandlerValuesChanged, new object[] { this, m_dValueBegin, m_dValueEnd });
+					if(m_owner != null) m_owner.RaiseEvent(m_eventHandlerValuesChanged, new object[] { this, m_dValueBegin, m_dValueEnd });
 					// 32 is FreeSeriesDrawData. The band rectangles are rebuilt, but the legend
 					// icon is kept.
 					ChildPropertyChanged(this, this, 32U, "");
@@ -340,7 +340,7 @@ namespace Arction.LightningChartBasic.Series
 
 				if(bRaiseEvent)
 				{
-					m_owner.RaiseEvent(m_eventHandlerValuesChanged, new object[] { this, m_dValueBegin, m_dValueEnd });
+					if(m_owner != null) m_owner.RaiseEvent(m_eventHandlerValuesChanged, new object[] { this, m_dValueBegin, m_dValueEnd });
 					ChildPropertyChanged(this, this, 32U, "");
 				}
 			}

@@ -137,7 +137,7 @@ namespace Arction.LightningChartBasic.Series
                 this.m_dValue = value;
                 if (evtOwnerChanged)
                 {
-                    m_owner.RaiseEvent(this.m_evt_ValueChanged, new object[] { this, this.m_dValue });
+                    if (m_owner != null) m_owner.RaiseEvent(this.m_evt_ValueChanged, new object[] { this, this.m_dValue });
                     this.ChildPropertyChanged(this, this, 32u, "");
                 }
             }
