@@ -23,10 +23,10 @@ namespace Arction.LightningChartBasic
 
             if (!m_bMouseInteraction) return;
             #region Check if mouse is inside graph area
-            bool bInsideGraphArea = false;
+            bool bOutsideGraphArea = false;
             if (!(eventArgs.X >= m_iGraphMarginLeft && eventArgs.X <= m_iClientSizeW - m_iGraphMarginRight && eventArgs.Y >= m_iGraphMarginTop && eventArgs.Y <= m_iClientSizeH - m_iGraphMarginBottom))
             {
-                bInsideGraphArea = true;
+                bOutsideGraphArea = true;
             }
             #endregion
 
@@ -300,7 +300,7 @@ namespace Arction.LightningChartBasic
                             {
                                 // Series drag moves go both to the series and to the chart
                                 // manager, if one is set.
-                                m_seriesUnderDragging.MouseStateChanged(eventArgs, MouseEventType.Moved, false, bInsideGraphArea);
+                                m_seriesUnderDragging.MouseStateChanged(eventArgs, MouseEventType.Moved, false, bOutsideGraphArea);
                                 if (m_chartManager != null)
                                 {
                                     m_chartManager.SeriesDragMouseMove(this, m_seriesUnderDragging, eventArgs.Location);
@@ -323,7 +323,7 @@ namespace Arction.LightningChartBasic
                                     SeriesBase ser = listSeriesHitTest[i];
                                     if (ser.m_bVisible)
                                     {
-                                        ser.MouseStateChanged(eventArgs, MouseEventType.Moved, bFirstMouseOverFound, bInsideGraphArea);
+                                        ser.MouseStateChanged(eventArgs, MouseEventType.Moved, bFirstMouseOverFound, bOutsideGraphArea);
                                         if (ser.m_bMouseIsOver)
                                         {
                                             bFirstMouseOverFound = true;
@@ -359,12 +359,12 @@ namespace Arction.LightningChartBasic
 
             bool bMouseFoundInteractionTarget = false;
 
-            bool bInsideGraphArea = false;
+            bool bOutsideGraphArea = false;
             if (!m_bMouseInteraction) return;
             #region Check if mouse is inside graph area
             if (!(eventArgs.X >= m_iGraphMarginLeft && eventArgs.X <= m_iClientSizeW - m_iGraphMarginRight && eventArgs.Y >= m_iGraphMarginTop && eventArgs.Y <= m_iClientSizeH - m_iGraphMarginBottom))
             {
-                bInsideGraphArea = true;
+                bOutsideGraphArea = true;
             }
             #endregion
 
@@ -517,7 +517,7 @@ namespace Arction.LightningChartBasic
                 {
                     if (ser.m_bMouseIsOver)
                     {
-                        ser.MouseStateChanged(eventArgs, MouseEventType.Down, false, bInsideGraphArea);
+                        ser.MouseStateChanged(eventArgs, MouseEventType.Down, false, bOutsideGraphArea);
                         if (ser.m_bDragging)
                         {
                             m_seriesUnderDragging = ser;
@@ -629,10 +629,10 @@ namespace Arction.LightningChartBasic
             // box can be toggled by its check box.
             List<SeriesBase> listSeriesHitTest = GetAllSeries();
 
-            bool bInsideGraphArea = false;
+            bool bOutsideGraphArea = false;
             if (!(eventArgs.X >= m_iGraphMarginLeft && eventArgs.X <= m_iClientSizeW - m_iGraphMarginRight && eventArgs.Y >= m_iGraphMarginTop && eventArgs.Y <= m_iClientSizeH - m_iGraphMarginBottom))
             {
-                bInsideGraphArea = true;
+                bOutsideGraphArea = true;
             }
 
             #region Series show/hide by clicking checkbox
@@ -743,7 +743,7 @@ namespace Arction.LightningChartBasic
             #region Series
             foreach (SeriesBase ser in listSeriesHitTest)
             {
-                ser.MouseStateChanged(eventArgs, MouseEventType.Up, false, bInsideGraphArea);
+                ser.MouseStateChanged(eventArgs, MouseEventType.Up, false, bOutsideGraphArea);
                 if (ser is PointLineSeriesBase)
                 {
                     foreach (SeriesEventMarker mrk in (ser as PointLineSeriesBase).m_listSeriesEventMarkers)
