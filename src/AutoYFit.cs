@@ -42,13 +42,13 @@ namespace Arction.LightningChartBasic
 			}
 
             /// <summary>
-            /// Fitting is not done here. Each tick only forwards a notification with flags 8 to the
+            /// Fitting is not done here. Each tick only forwards a DoAutoYFit notification to the
             /// owner, and the owner acts on it.
             /// </summary>
             void m_timerAutoFit_Tick(object sender, System.EventArgs e)
             {
                 // When timer offers a tick, start property notification changed -event.
-                ChildPropertyChanged(this, this, 8, "");
+                ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.DoAutoYFit, "");
             }
 
             /// <summary>

@@ -172,10 +172,10 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_bVisible = value;
-                // Flag 16 is sent by setters that change the legend's size or placement:
+                // FreeAllSeriesLegendIcons is sent by setters that change the legend's size or placement:
                 // visibility, position, offset, checkboxes, fonts, layout, border width and
                 // categorization. Setters that only change a color send 0.
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
@@ -192,7 +192,7 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_enumPosition = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
         
@@ -209,7 +209,7 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_offset = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
@@ -226,7 +226,7 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_bShowCheckboxes = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
@@ -277,7 +277,7 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_fontItem = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
@@ -311,7 +311,7 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_fontCategory = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
@@ -362,9 +362,10 @@ namespace Arction.LightningChartBasic
             set
             {
                 // The new Fill is stored as given. Its owner is not set to this legend, and the
-                // previous Fill is not disposed. This setter alone sends flag 96.
+                // previous Fill is not disposed. This setter alone sends FreeSeriesLegendIcon and
+                // FreeSeriesDrawData.
                 m_fill = value;
-                this.ChildPropertyChanged(this, this, 96u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
             }
         }
 
@@ -400,7 +401,7 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_enumLayout = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
@@ -420,7 +421,7 @@ namespace Arction.LightningChartBasic
                 if (value < 0)
                     value = 0;
                 m_iBorderWidth = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
@@ -454,7 +455,7 @@ namespace Arction.LightningChartBasic
             set
             {
                 m_enumCategorization = value;
-                this.ChildPropertyChanged(this, this, 16u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
         #endregion

@@ -137,7 +137,7 @@ namespace Arction.LightningChartBasic.Axes
 			set	
 			{
 				m_bReversed = value;
-				ChildPropertyChanged(this, this, 128, String.Empty);
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesDrawDataOfYAxis, String.Empty);
 			}
 		}
 

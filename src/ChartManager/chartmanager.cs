@@ -420,12 +420,12 @@ namespace Arction.LightningChartBasic.ChartManager
                             series.AssignYAxisIndex = i;
                         }
 
-                        // Both charts are notified even when nothing moved. The code 16 is passed
+                        // Both charts are notified even when nothing moved. The same flag is passed
                         // the same way at every call site.
-                        sourceChart.ChildPropertyChanged(this, this, 16, "");
+                        sourceChart.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
                         if (sourceChart != otherChart)
                         {
-                            otherChart.ChildPropertyChanged(this, this, 16, "");
+                            otherChart.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
                         }
 
                         // The method returns after the first accepted drop. A refused Band keeps
@@ -467,10 +467,10 @@ namespace Arction.LightningChartBasic.ChartManager
                         if (bMove)
                             series.OwnerChart = otherChart;
 
-                        sourceChart.ChildPropertyChanged(this, this, 16, "");
+                        sourceChart.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
                         if (sourceChart != otherChart)
                         {
-                            otherChart.ChildPropertyChanged(this, this, 16, "");
+                            otherChart.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
                         }
                     }
                 }

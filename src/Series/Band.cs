@@ -241,9 +241,9 @@ namespace Arction.LightningChartBasic.Series
 			set
 			{
 				m_fill = value;
-				// 96 is FreeSeriesDrawData (32) plus FreeSeriesLegendIcon (64), because fill and
+				// Both the draw data and the legend icon are freed, because fill and
 				// border appear in both the band and its legend icon.
-				ChildPropertyChanged(this, this, 96U, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}
 		}
 
@@ -264,7 +264,7 @@ namespace Arction.LightningChartBasic.Series
 					value = 0;
 
 				m_fBorderWidth = value;
-				ChildPropertyChanged(this, this, 96U, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}
 		}
 
@@ -281,7 +281,7 @@ namespace Arction.LightningChartBasic.Series
 			set
 			{
 				m_colorBorder = value;
-				ChildPropertyChanged(this, this, 96U, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}
 		}
 
@@ -311,9 +311,8 @@ namespace Arction.LightningChartBasic.Series
 					// The handler receives both values after the change, so the other value is
 					// included unchanged.
 					if(m_owner != null) m_owner.RaiseEvent(m_eventHandlerValuesChanged, new object[] { this, m_dValueBegin, m_dValueEnd });
-					// 32 is FreeSeriesDrawData. The band rectangles are rebuilt, but the legend
-					// icon is kept.
-					ChildPropertyChanged(this, this, 32U, "");
+					// The band rectangles are rebuilt, but the legend icon is kept.
+					ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 				}
 
 			}
@@ -341,7 +340,7 @@ namespace Arction.LightningChartBasic.Series
 				if(bRaiseEvent)
 				{
 					if(m_owner != null) m_owner.RaiseEvent(m_eventHandlerValuesChanged, new object[] { this, m_dValueBegin, m_dValueEnd });
-					ChildPropertyChanged(this, this, 32U, "");
+					ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 				}
 			}
 		}
@@ -758,7 +757,7 @@ namespace Arction.LightningChartBasic.Series
 			// A redraw is requested only when hover state changes, so the band can be drawn
 			// differently when hovered.
 			if(bMouseIsOverOld != m_bMouseIsOver)
-				ChildPropertyChanged(this, this, 32U, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 
 			if(bMouseDown)
 			{

@@ -157,7 +157,7 @@ namespace Arction.LightningChartBasic.Series
 			set
 			{
 				m_fill = value;
-				ChildPropertyChanged(this, this, 64 + 32, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}//set.
 		}//Fill.
 		
@@ -190,7 +190,7 @@ namespace Arction.LightningChartBasic.Series
 				if(value < 0f) value				= 0f;
 
 				m_fBorderWidth						= value;
-				ChildPropertyChanged(this, this, 64 + 32, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}//set.
 		}//BorderWidth.
 
@@ -205,7 +205,7 @@ namespace Arction.LightningChartBasic.Series
 			set
 			{
 				m_colorBorder						= value;
-				ChildPropertyChanged(this, this, 64 + 32, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}//set.
 		}//BorderColor.
 		
@@ -244,7 +244,7 @@ namespace Arction.LightningChartBasic.Series
 
 				// Any assigned values count as user data from now on.
 				m_bValuesCreatedByDesignerRandomizer	= false;
-				ChildPropertyChanged(this, this, 32, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}//set.
 		}//Values.
 		
@@ -262,7 +262,7 @@ namespace Arction.LightningChartBasic.Series
 				if(value < 1) value = 1;
 
 				m_iBarWidth = value;
-				ChildPropertyChanged(this, this, 32, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}//set.
 		}//BarWidth.
 		
@@ -307,7 +307,7 @@ namespace Arction.LightningChartBasic.Series
 				m_aValues = aValuesNew;
 			}
 
-			if(invalidateChart) ChildPropertyChanged(this, this, 32, "");
+			if(invalidateChart) ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			// Reads the length outside the lock, so a concurrent edit can change the returned
 			// index.
 			return			m_aValues.Length-1;
@@ -341,7 +341,7 @@ namespace Arction.LightningChartBasic.Series
 			}
 
 			// The chart is invalidated on request even when the index was out of range.
-			if(invalidateChart) ChildPropertyChanged(this, this, 32, "");
+			if(invalidateChart) ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			return			bOperationSuccesful;
 		}//SetValue().
 
@@ -373,7 +373,7 @@ namespace Arction.LightningChartBasic.Series
 				}
 			}
 
-			if(invalidateChart) ChildPropertyChanged(this, this, 32, "");
+			if(invalidateChart) ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			return			bOperationSuccesful;
 		}//DeleteValue().
 
@@ -419,7 +419,7 @@ namespace Arction.LightningChartBasic.Series
 				m_aValues							= new BarSeriesValue[0];
 			}
 
-			ChildPropertyChanged(this, this, 32, "");
+			ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 		}//Clear().
 		#endregion
 
@@ -518,7 +518,7 @@ namespace Arction.LightningChartBasic.Series
 				// Update result.
 				if(bMouseOverPrev != m_bMouseIsOver)
 				{
-					ChildPropertyChanged(this, this, 32, "");
+					ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 				}
 
 				// Raise the public events.

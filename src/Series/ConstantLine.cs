@@ -116,7 +116,7 @@ namespace Arction.LightningChartBasic.Series
             set
             {
                 this.m_lineStyle = value;
-                this.ChildPropertyChanged(this, this, 64u, "");
+                this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon, "");
             }
         }
 
@@ -138,7 +138,7 @@ namespace Arction.LightningChartBasic.Series
                 if (evtOwnerChanged)
                 {
                     if (m_owner != null) m_owner.RaiseEvent(this.m_evt_ValueChanged, new object[] { this, this.m_dValue });
-                    this.ChildPropertyChanged(this, this, 32u, "");
+                    this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
                 }
             }
         }
@@ -293,7 +293,7 @@ namespace Arction.LightningChartBasic.Series
             }
             // Redraws only when the hover state changed, so hover highlighting updates without
             // redrawing on every move.
-            if (bMouseIsOverChecked != this.m_bMouseIsOver) this.ChildPropertyChanged(this, this, 32u, "");
+            if (bMouseIsOverChecked != this.m_bMouseIsOver) this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
             if (evtDown)
             {
                 //raise event

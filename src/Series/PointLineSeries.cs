@@ -116,7 +116,7 @@ namespace Arction.LightningChartBasic.Series {
             m_stat.XMax = m_aPoints[m_iPointsInArray - 1].X;
           }
         }
-        this.ChildPropertyChanged(this, this, 32u, "");
+        this.ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
       }
     }
 

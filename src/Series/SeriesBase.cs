@@ -96,7 +96,7 @@ namespace Arction.LightningChartBasic.Series
 		public virtual void InvalidateData()
 		{
 			// Flag 32 asks the chart to drop cached draw data; other setters combine it with 64.
-			ChildPropertyChanged(this, this, 32, "");
+			ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 		}//InvalidateData().
 		
 		
@@ -149,8 +149,8 @@ namespace Arction.LightningChartBasic.Series
 					// Trigger change.
 					if(m_axisY != axisYPrev)
 					{
-						// Flags 64 + 32 are raised only when the axis actually changes.
-						ChildPropertyChanged(this, this, 64 + 32, "");
+						// Both flags are raised only when the axis actually changes.
+						ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesLegendIcon | (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 					}
 				}
 				// Stored even without an owner, and without validation in that case.
@@ -167,12 +167,12 @@ namespace Arction.LightningChartBasic.Series
 				if(source is PointShapeStyle)
 				{
 					// A change to a point style or line style forces the same data drop as a
-					// geometry change, flags 32 and 64.
-					flags							|= 32 | 64;
+					// geometry change, FreeSeriesDrawData and FreeSeriesLegendIcon.
+					flags							|= (uint)(ChildPropertyChangedFlags.FreeSeriesDrawData | ChildPropertyChangedFlags.FreeSeriesLegendIcon);
 				}//if().
 				else if(source is LineStyle)
 				{
-					flags							|= 32 | 64;
+					flags							|= (uint)(ChildPropertyChangedFlags.FreeSeriesDrawData | ChildPropertyChangedFlags.FreeSeriesLegendIcon);
 
 					// Line series.
 					if(this is FreeformPointLineSeries)
@@ -196,7 +196,7 @@ namespace Arction.LightningChartBasic.Series
 							series.m_listFills[i]	= new Fill(series.m_fill);
 						}
 
-						flags							|= 32 | 64;
+						flags							|= (uint)(ChildPropertyChangedFlags.FreeSeriesDrawData | ChildPropertyChangedFlags.FreeSeriesLegendIcon);
 					}
 				}
 				else if(this is Band)
@@ -204,7 +204,7 @@ namespace Arction.LightningChartBasic.Series
 					Band						band	= ((Band)this);					
 					if(relayer == band.m_fill)
 					{
-						flags							|= 32 | 64;
+						flags							|= (uint)(ChildPropertyChangedFlags.FreeSeriesDrawData | ChildPropertyChangedFlags.FreeSeriesLegendIcon);
 					}
 				}
 
@@ -285,7 +285,7 @@ namespace Arction.LightningChartBasic.Series
 
 				if(m_bMouseInteraction != bChanged)
 				{
-					ChildPropertyChanged(this, this, 32, "");
+					ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 				}
 				else
 				{
@@ -305,7 +305,7 @@ namespace Arction.LightningChartBasic.Series
 			set
 			{
 				m_bBlinkOnMouseOver				= value;
-				ChildPropertyChanged(this, this, 32, "");
+				ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeSeriesDrawData, "");
 			}
 		}//BlinkOnMouseOver.
 		

@@ -125,10 +125,10 @@ namespace Arction.LightningChartBasic.Titles
             {
                 this.m_bShowInLegendBox = value;
 
-                // ShowInLegendBox is the only setter here that passes flag 16 to the owner, while
+                // ShowInLegendBox is the only setter here that passes FreeAllSeriesLegendIcons to the owner, while
                 // the others pass 0. Legend box changes are reported under a different flag than
                 // plain redraws.
-                ChildPropertyChanged(this, this, 16, "");
+                ChildPropertyChanged(this, this, (uint)ChildPropertyChangedFlags.FreeAllSeriesLegendIcons, "");
             }
         }
 
