@@ -209,8 +209,12 @@ namespace Arction.LightningChartBasic {
 				// Counts digits from the first "ffff" to the last 'f' anywhere in the format.
 				int decimalCount = lastIndex - formatIndex  + 1;
 				string mainTimeFormat = timeFormat.Substring(0, formatIndex);
+				string numFormat = "0.";
+				for(int i=0; i<decimalCount; i++) {
+					numFormat += "0";
+				}
 				// A fraction that rounds up to a whole second is carried into the seconds.
-				if((timeValueS % 1).ToString("0." + new string('0', decimalCount))[0] == '1')
+				if((timeValueS % 1).ToString(numFormat)[0] == '1')
 					timeValueS = Math.Ceiling(timeValueS);
 				int wholeSeconds = (int)timeValueS;
 				TimeSpan span = TimeSpan.FromSeconds(wholeSeconds);
@@ -220,10 +224,6 @@ namespace Arction.LightningChartBasic {
 				retString = dt.ToString(mainTimeFormat);
 
 				double decimals = timeValueS % 1;
-				string numFormat = "0.";
-				for(int i=0; i<decimalCount; i++) {
-					numFormat += "0";
-				}
 				retString += decimals.ToString(numFormat).Substring(2, decimalCount);
 			}
 			else {
