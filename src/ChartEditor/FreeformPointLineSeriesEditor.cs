@@ -460,14 +460,15 @@ namespace Arction.LightningChartBasic.ChartEditor
         private void CopyToGrid()
         {
             // The grid is cleared first so that reloading replaces rows instead of appending to
-            // them. It is filled with exactly PointCount rows, which assumes Points holds at least
-            // that many entries.
+            // them. It is filled with exactly PointCount rows, from the oldest point on, as Apply
+            // hands them back to the series.
             this.dataGridViewValues.Rows.Clear();
             for (int i = 0; i < this.m_ffpls.PointCount; i++)
             {
+                int index = (this.m_ffpls.OldestPointIndex + i) % this.m_ffpls.PointCount;
                 object[] row = new object[2] {
-                    this.m_ffpls.Points[i].X,
-                    this.m_ffpls.Points[i].Y
+                    this.m_ffpls.Points[index].X,
+                    this.m_ffpls.Points[index].Y
                     };
                 this.dataGridViewValues.Rows.Add(row);
             }

@@ -92,10 +92,13 @@ namespace Arction.LightningChartBasic.Series
             {
                 lock (m_lockDataPoints)
                 {
-                    // The assigned array is stored as is and is not copied. Every element counts
-                    // as a point, and the ring start index is left unchanged.
+                    // Every element of the assigned array counts as a point, in order from the
+                    // oldest. With the limit on, the array is then fitted to the limit.
                     m_aPoints = value;
                     m_iPointsInArray = m_aPoints.Length;
+                    m_iIndexOfFirstPointInArray = 0;
+                    if (m_bPointCountLimitEnabled)
+                        ResizePointsArrayAsLimited(m_bPointCountLimitEnabled);
                     m_iLineLastRangeSeekStartPointIndex0 = 0;
                     m_iLineLastRangeSeekStartPointIndex1 = 0;
                     m_bPointsCreatedByDesignerRandomizer = false;
@@ -896,10 +899,7 @@ namespace Arction.LightningChartBasic.Series
             double valY = 0;
             for (int iPointIndex = 0; iPointIndex < iLineLastUpdate; iPointIndex++)
             {
-                // Adds m_iIndexOfFirstPointInArray on top of the start index, so with the limit on
-                // the ring offset is counted twice. For example, first index 2 with 5 points
-                // starts at index 4.
-                indexOfPointInP = (m_iIndexOfFirstPointInArray + iPointIndex + iLastRangeSeekStartPointIndex) % m_iPointsInArray;
+                indexOfPointInP = (iPointIndex + iLastRangeSeekStartPointIndex) % m_iPointsInArray;
                 posXData = m_aPoints[indexOfPointInP].X;
                 xPosPx = graphMarginLeft + (float)((posXData - xAxisMin) * dDivideXRange);
                 valY = m_aPoints[indexOfPointInP].Y;

@@ -189,6 +189,15 @@ namespace Arction.LightningChartBasic.Tests
 				double a, b;
 				Assert.True(s.GetXMinMax(out a, out b));
 				Assert.Equal(new[] { expected[0], 9.0 }, new[] { a, b });
+				GraphSegmentInfo g = chart.GetGraphSegmentInfo();
+				PointFloat[] marks = s.PointsToCoords(g, 0, chart.XAxis.Minimum, chart.XAxis.Maximum, chart.ClientSize.Width, chart.GraphMargins.Left, chart.GraphMargins.Right, 0, chart.XAxis.Minimum, 0);
+				for (int i = 0; i < expected.Length; i++) Near(Coord(chart, expected[i], 0).X, marks[i].X, 0.5);
+
+				s.Points = Pts(1, 1, 2, 2);
+				s.AddPoints(Pts(3, 3), false);
+				double[] kept = new double[] { 1, 2, 3 }.Skip(3 - (limitAfter == 0 ? 3 : Math.Min(limitAfter, 3))).ToArray();
+				Assert.Equal(kept, Enumerable.Range(0, s.PointCount).Select(i => s.Points[(s.OldestPointIndex + i) % s.PointCount].X));
+				Assert.Equal(3.0, s.GetLastPoint().X);
 			});
 		}
 		#endregion
@@ -476,6 +485,7 @@ namespace Arction.LightningChartBasic.Tests
 				Near(yMax, chart.YAxes[0].Maximum, 0.001);
 			});
 		}
+
 		#endregion
 
 		#region chart manager
