@@ -554,25 +554,27 @@ namespace Arction.LightningChartBasic.Series {
     /// <param name="xRangeMax">Range maximum</param>
     /// <returns>True if minimum and maximm values were found from given range, false if not such values found</returns>
     public override bool GetMinMaxFromXRange(out double yMin, out double yMax, double xRangeMin, double xRangeMax) {
-      // A negative seek result means the series is empty or all points lie before the range; the
-      // loop then finds nothing and returns false. yMin stays at double.MaxValue and yMax at
-      // double.MinValue in that case.
-      int iStartIndex = SeekVisibleRangeStartPointIndex(xRangeMin, 0);
-      if (iStartIndex < 0) iStartIndex = m_iPointsInArray;
-      double dYMin, dYMax;
-      dYMin = double.MaxValue;
-      dYMax = double.MinValue;
-      bool bFound = false;
-      for (int i = iStartIndex; i < m_iPointsInArray; i++) {
-        if (m_aPoints[i].X > xRangeMax) break;
-        double dValue = m_aPoints[i].Y;
-        if (dValue > dYMax) dYMax = dValue;
-        if (dValue < dYMin) dYMin = dValue;
-        bFound = true;
+      lock (m_lockDataPoints) {
+        // A negative seek result means the series is empty or all points lie before the range; the
+        // loop then finds nothing and returns false. yMin stays at double.MaxValue and yMax at
+        // double.MinValue in that case.
+        int iStartIndex = SeekVisibleRangeStartPointIndex(xRangeMin, 0);
+        if (iStartIndex < 0) iStartIndex = m_iPointsInArray;
+        double dYMin, dYMax;
+        dYMin = double.MaxValue;
+        dYMax = double.MinValue;
+        bool bFound = false;
+        for (int i = iStartIndex; i < m_iPointsInArray; i++) {
+          if (m_aPoints[i].X > xRangeMax) break;
+          double dValue = m_aPoints[i].Y;
+          if (dValue > dYMax) dYMax = dValue;
+          if (dValue < dYMin) dYMin = dValue;
+          bFound = true;
+        }
+        yMin = dYMin;
+        yMax = dYMax;
+        return bFound;
       }
-      yMin = dYMin;
-      yMax = dYMax;
-      return bFound;
     }
 
     /// <summary>

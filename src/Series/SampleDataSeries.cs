@@ -984,42 +984,45 @@ namespace Arction.LightningChartBasic.Series
 		/// </summary>
 		public override bool GetMinMaxFromXRange(out double yMin, out double yMax, double xRangeMin, double xRangeMax)
 		{
-			int iStudyPointIndex = SeekVisibleRangeStartPointIndex(xRangeMin);
-			if (iStudyPointIndex < 0) iStudyPointIndex = m_iPointsInArray;
-
-			double dMinY = Double.MaxValue;
-			double dMaxY = Double.MinValue;
-			bool atLeastOnePointFound = false;
-
-			int iEndIndex = (int)((xRangeMax - m_dFirstSampleTimeStamp)*m_dSamplingFrequency);
-			if (m_iPointsInArray-1 < iEndIndex) iEndIndex = m_iPointsInArray-1;
-
-			if (m_enumSampleFormat == SampleFormat.DoubleFloat)
+			lock(m_lockDataPoints)
 			{
-				double dYValue;
-				for(int i=iStudyPointIndex; i<=iEndIndex; i++)
-				{
-					dYValue = m_aSamplesDouble[i];
-					if (dYValue > dMaxY) dMaxY = dYValue;
-					if (dYValue < dMinY) dMinY = dYValue;
-					atLeastOnePointFound = true;
-				}
-			}
-			else if (m_enumSampleFormat == SampleFormat.SingleFloat)
-			{
-				float dYValue;
-				for(int i=iStudyPointIndex; i<=iEndIndex; i++)
-				{
-					dYValue = m_aSamplesSingle[i];
-					if (dYValue > dMaxY) dMaxY = dYValue;
-					if (dYValue < dMinY) dMinY = dYValue;
-					atLeastOnePointFound = true;
-				}
-			}
+				int iStudyPointIndex = SeekVisibleRangeStartPointIndex(xRangeMin);
+				if (iStudyPointIndex < 0) iStudyPointIndex = m_iPointsInArray;
 
-			yMin = dMinY;
-			yMax = dMaxY;
-			return atLeastOnePointFound;
+				double dMinY = Double.MaxValue;
+				double dMaxY = Double.MinValue;
+				bool atLeastOnePointFound = false;
+
+				int iEndIndex = (int)((xRangeMax - m_dFirstSampleTimeStamp)*m_dSamplingFrequency);
+				if (m_iPointsInArray-1 < iEndIndex) iEndIndex = m_iPointsInArray-1;
+
+				if (m_enumSampleFormat == SampleFormat.DoubleFloat)
+				{
+					double dYValue;
+					for(int i=iStudyPointIndex; i<=iEndIndex; i++)
+					{
+						dYValue = m_aSamplesDouble[i];
+						if (dYValue > dMaxY) dMaxY = dYValue;
+						if (dYValue < dMinY) dMinY = dYValue;
+						atLeastOnePointFound = true;
+					}
+				}
+				else if (m_enumSampleFormat == SampleFormat.SingleFloat)
+				{
+					float dYValue;
+					for(int i=iStudyPointIndex; i<=iEndIndex; i++)
+					{
+						dYValue = m_aSamplesSingle[i];
+						if (dYValue > dMaxY) dMaxY = dYValue;
+						if (dYValue < dMinY) dMinY = dYValue;
+						atLeastOnePointFound = true;
+					}
+				}
+
+				yMin = dMinY;
+				yMax = dMaxY;
+				return atLeastOnePointFound;
+			}
 		}
 
 

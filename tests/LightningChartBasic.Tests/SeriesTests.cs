@@ -486,6 +486,25 @@ namespace Arction.LightningChartBasic.Tests
 			});
 		}
 
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void MinMaxQueryWaitsForADeleteOfOldDataInProgress(bool sampleData)
+		{
+			Ui.WithChart(chart =>
+			{
+				PointLineSeriesBase s = sampleData ? (PointLineSeriesBase)Samples(chart) : Line(chart, 1, 150, 2, 300, 3, 200, 4, 100, 5, 250);
+				object gate = typeof(PointLineSeriesBase).GetField("m_lockDataPoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
+				System.Threading.Tasks.Task<double> query;
+				lock (gate)
+				{
+					query = System.Threading.Tasks.Task.Run(() => { double a, b; s.GetMinMaxFromXRange(out a, out b, 0, 4); return b; });
+					Assert.False(query.Wait(300));
+					if (sampleData) ((SampleDataSeries)s).DeleteSamplesBeforeX(3); else ((PointLineSeries)s).DeletePointsBeforeX(3);
+				}
+				Assert.Equal(200.0, query.Result);
+			});
+		}
 		#endregion
 
 		#region chart manager
