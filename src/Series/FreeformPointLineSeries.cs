@@ -996,32 +996,35 @@ namespace Arction.LightningChartBasic.Series
         */
         public override bool GetMinMaxFromXRange(out double yMin, out double yMax, double xRangeMin, double xRangeMax)
         {
-            double ymin1 = Double.MaxValue;
-            double ymax1 = Double.MinValue;
-            double ai;
-            bool ret = false;
-            // Scans storage order without using the ring offset. The order does not change a min
-            // or max. With no match the result is false and the extremes stay MaxValue and
-            // MinValue.
-            for (int j = 0; j < m_iPointsInArray; j++)
-            {                
-                double x = m_aPoints[j].X;
-                if (xRangeMin <= x && x <= xRangeMax)
-                {
-                    ai = m_aPoints[j].Y;
+            lock (m_lockDataPoints)
+            {
+                double ymin1 = Double.MaxValue;
+                double ymax1 = Double.MinValue;
+                double ai;
+                bool ret = false;
+                // Scans storage order without using the ring offset. The order does not change a min
+                // or max. With no match the result is false and the extremes stay MaxValue and
+                // MinValue.
+                for (int j = 0; j < m_iPointsInArray; j++)
+                {                
+                    double x = m_aPoints[j].X;
+                    if (xRangeMin <= x && x <= xRangeMax)
+                    {
+                        ai = m_aPoints[j].Y;
 
-                    if (ai > ymax1)
-                        ymax1 = ai;
+                        if (ai > ymax1)
+                            ymax1 = ai;
 
-                    if (ai < ymin1)
-                        ymin1 = ai;
+                        if (ai < ymin1)
+                            ymin1 = ai;
 
-                    ret = true;
+                        ret = true;
+                    }
                 }
+                yMin = ymin1;
+                yMax = ymax1;
+                return ret;
             }
-            yMin = ymin1;
-            yMax = ymax1;
-            return ret;
         }
         #endregion
 

@@ -487,20 +487,25 @@ namespace Arction.LightningChartBasic.Tests
 		}
 
 		[Theory]
-		[InlineData(true)]
-		[InlineData(false)]
-		public void MinMaxQueryWaitsForADeleteOfOldDataInProgress(bool sampleData)
+		[InlineData("samples")]
+		[InlineData("line")]
+		[InlineData("freeform")]
+		public void MinMaxQueryWaitsForADeleteOfOldDataInProgress(string kind)
 		{
 			Ui.WithChart(chart =>
 			{
-				PointLineSeriesBase s = sampleData ? (PointLineSeriesBase)Samples(chart) : Line(chart, 1, 150, 2, 300, 3, 200, 4, 100, 5, 250);
+				FreeformPointLineSeries freeform = new FreeformPointLineSeries(chart, chart.YAxes[0]);
+				freeform.AddPoints(Pts(1, 150, 2, 300, 3, 200, 4, 100, 5, 250), false);
+				PointLineSeriesBase s = kind == "samples" ? Samples(chart) : kind == "line" ? Line(chart, 1, 150, 2, 300, 3, 200, 4, 100, 5, 250) : (PointLineSeriesBase)freeform;
 				object gate = typeof(PointLineSeriesBase).GetField("m_lockDataPoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
 				System.Threading.Tasks.Task<double> query;
 				lock (gate)
 				{
 					query = System.Threading.Tasks.Task.Run(() => { double a, b; s.GetMinMaxFromXRange(out a, out b, 0, 4); return b; });
 					Assert.False(query.Wait(300));
-					if (sampleData) ((SampleDataSeries)s).DeleteSamplesBeforeX(3); else ((PointLineSeries)s).DeletePointsBeforeX(3);
+					if (kind == "samples") ((SampleDataSeries)s).DeleteSamplesBeforeX(3);
+					else if (kind == "line") ((PointLineSeries)s).DeletePointsBeforeX(3);
+					else freeform.Points = Pts(3, 200, 4, 100);
 				}
 				Assert.Equal(200.0, query.Result);
 			});
